@@ -1,0 +1,341 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using ArcClientEngine.ArcCfg;
+using ArcClientEngine.ArcCfg.Filters;
+using ArcClientEngine.ArcObjs;
+using ArcInterfaces.Filters;
+using ArcShared.ArcUtils;
+
+namespace ArcClientUi.ArcForms
+{
+    public partial class DxFilterWizard : Form
+    {
+        private readonly ArcClientObjMgr _om;
+        public DxFilterWizard(ArcClientObjMgr om)
+        {
+            _om = om;
+            InitializeComponent();
+        }
+
+        private void DxFilterWizard_Load(object sender, EventArgs e)
+        {
+            lbl_FilterValid.Text = String.Empty;
+        }
+
+        private void cbo_PreDef1_SelectedValueChanged(object sender, EventArgs e)
+        {
+            switch (cbo_PreDef1.Text)
+            {
+                case "None":
+                    txt_Filter1.Text = String.Empty;
+                    break;
+                case "My Logbook Continent":
+                    txt_Filter1.Text = "CONTINENT=" + _om.Cfg.Info.Continent;
+                    break;
+                case "My Logbook Country":
+                    txt_Filter1.Text = "COUNTRY=\"" + _om.Cfg.Info.Cty;
+                    break;
+                case "My Logbook CQ Zone":
+                    txt_Filter1.Text = "CQZONE=" + _om.Cfg.Info.CqZone;
+                    break;
+                case "My Logbook ITU Zone":
+                    txt_Filter1.Text = "ITUZONE=" + _om.Cfg.Info.ItuZone;
+                    break;
+            }
+        }
+
+        private void cbo_TxTZone_SelectedValueChanged(object sender, EventArgs e)
+        {
+            switch (cbo_TxTZone.Text)
+            {
+                case "None":
+                    txt_Zone.Text = string.Empty;
+                    break;
+                case "CQ Zone 1":
+                    txt_Zone.Text = "ITUZONE=1";
+                    break;
+                case "CQ Zone 2":
+                    txt_Zone.Text = "ITUZONE=2";
+                    break;
+                case "CQ Zone 3":
+                    txt_Zone.Text = "ITUZONE=3";
+                    break;
+                case "CQ Zone 4":
+                    txt_Zone.Text = "ITUZONE=4";
+                    break;
+                case "CQ Zone 5":
+                    txt_Zone.Text = "ITUZONE=5";
+                    break;
+                case "CQ Zone 6":
+                    txt_Zone.Text = "ITUZONE=6";
+                    break;
+                case "CQ Zone 7":
+                    txt_Zone.Text = "ITUZONE=7";
+                    break;
+                case "CQ Zone 8":
+                    txt_Zone.Text = "ITUZONE=8";
+                    break;
+                case "CQ Zone 9":
+                    txt_Zone.Text = "ITUZONE=9";
+                    break;
+                case "CQ Zone 10":
+                    txt_Zone.Text = "ITUZONE=10";
+                    break;
+                case "CQ Zone 11":
+                    txt_Zone.Text = "ITUZONE=11";
+                    break;
+                case "CQ Zone 12":
+                    txt_Zone.Text = "ITUZONE=12" ;
+                    break;
+                case "CQ Zone 13":
+                    txt_Zone.Text = "ITUZONE=13";
+                    break;
+                case "CQ Zone 14":
+                    txt_Zone.Text = "ITUZONE=14";
+                    break;
+                case "CQ Zone 15":
+                    txt_Zone.Text = "ITUZONE=15";
+                    break;
+            }
+        }
+
+        private void ts_Text1_CheckedChanged(object sender, EventArgs e)
+        {
+            ts_Text4.Enabled = ts_Text1.Checked;
+            ts_ExcludeBoxes();
+        }
+
+        private void ts_Text4_CheckedChanged(object sender, EventArgs e)
+        {
+            ts_ExcludeBoxes();
+        }
+
+        private void ts_ExcludeBoxes()
+        {
+            txt_Filter2.Text = string.Empty;
+            if (ts_Text1.Checked)
+            {
+                if (ts_Text4.Checked)
+                {
+                    txt_Filter2.Text = "OKTAG = '01'";
+                }
+                else
+                {
+                    txt_Filter2.Text = "OKTAG <> 'VV'";
+                }
+            }
+        }
+
+        private void cbo_Predef2_SelectedValueChanged(object sender, EventArgs e)
+        {
+            var showAll = cbo_Predef2.Text == "Show All Valid Calls";
+            ts_QslSend.Enabled = showAll;
+            cbo_Email.Enabled = showAll;
+            cbo_QSL.Enabled = showAll;
+            GenerateCallsFilter();
+        }
+
+        private void cbo_Email_SelectedValueChanged(object sender, EventArgs e)
+        {
+            GenerateCallsFilter();
+        }
+
+        private void cbo_QSL_SelectedValueChanged(object sender, EventArgs e)
+        {
+            GenerateCallsFilter();
+        }
+
+        private void ts_QslSend_CheckedChanged(object sender, EventArgs e)
+        {
+            GenerateCallsFilter();
+        }
+
+        private void GenerateCallsFilter()
+        {
+            switch (cbo_Predef2.Text)
+            {
+                case "Show All Valid Calls":
+                    txt_Filter3.Text = String.Empty;
+                    break;
+                case "Show Valid Calls Only, No bandmaps or nonvalid calls":
+                    txt_Filter3.Text = "LENGTH(CALL) > 1 AND OKTAG='01'";
+                    break;
+                case "Show Bandmaps Only":
+                    txt_Filter3.Text = "OKTAG = 'VV'";
+                    break;
+                case "Show Nonvalid Calls Only":
+                    txt_Filter3.Text = "OKTAG <> '01'";
+                    break;
+                case "Show Short Calls Only":
+                    txt_Filter3.Text = "LENGTH(CALL) <= 4";
+                    break;
+            }
+
+            if (cbo_Predef2.Text != "Show All Valid Calls") return;
+
+            if (ts_QslSend.Checked)
+            {
+                txt_Filter3.Text += " TO_QSL = true ";
+            }
+
+            txt_Filter3.Text += GenerateReual3();
+            txt_Filter3.Text += GenerateReual1();
+            txt_Filter3.Text = "(" + txt_Filter3.Text + ")";
+        }
+
+        private string GenerateReual3()
+        {
+            switch (cbo_Email.Text)
+            {
+                case "Have Email":
+                {
+                    return " EMAIL <> '' ";
+                }
+                case "No Email":
+                {
+                    return " EMAIL = '' ";
+                }
+                case "Email Unknown":
+                {
+                    return " EMAIL IS NULL ";
+                }
+            }
+            return string.Empty;
+        }
+
+        private string GenerateReual1()
+        {
+            switch (cbo_QSL.Text)
+            {
+                case "Qsl Pending":
+                    return " QSL_STATUS = 2 ";
+                case "Qsl Sent":
+                    return " QSL_STATUS = 1 ";
+                case "Qsl Required":
+                   return " QSL_STATUS = 3 ";
+                case "Qsl Exempt":
+                    return " QSL_STATUS = 0";    
+            }
+            return string.Empty;
+        }
+
+        // Updates Preview text
+        #region FilterIf.Preview
+
+        private void ts_Text2_CheckedChanged(object sender, EventArgs e)
+        {
+            ts_PreviewBoxes();
+        }
+
+        private void ts_Text3_CheckedChanged(object sender, EventArgs e)
+        {
+            ts_PreviewBoxes();
+        }
+
+        private void ts_PreviewBoxes()
+        {
+            txt_Preview.Text = string.Empty;
+
+            if (ts_Text2.Checked)
+            {
+                txt_Preview.Text = "LENGTH(CALL) > 1";
+            }
+
+            if (ts_Text3.Checked)
+            {
+                if (txt_Preview.Text.Length > 0)
+                {
+                    txt_Preview.Text += " AND ";
+                }
+                txt_Preview.Text += "OKTAG <> 'VV'";
+            }
+        }
+
+        #endregion
+
+        #region AdvancedFilter.Events
+
+        private void tab_Wizard_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (tab_Wizard.SelectedIndex != 6) return;
+
+            if (txt_Filter2.Text.Length > 0 && txt_Filter3.Text.Length > 0)
+            {
+                txt_FilterPreview.Text = "(" + txt_Filter2.Text + ") AND (" + txt_Filter3.Text + ")";
+                txt_FilterPreview.Text = txt_FilterPreview.Text.Replace(" AND (())", string.Empty);
+            }
+            else if (txt_Filter2.Text.Length > 0)
+            {
+                txt_FilterPreview.Text = txt_Filter2.Text;
+            }
+            else if (txt_Filter3.Text.Length > 0)
+            {
+                txt_FilterPreview.Text = txt_Filter3.Text;
+            }
+            else
+            {
+                txt_FilterPreview.Text = string.Empty;
+            }
+
+            AppendFilter(txt_Filter1.Text);
+            AppendFilter(txt_Preview.Text);
+            AppendFilter(txt_Zone.Text);
+
+            var filter = UtilsSql.FormatSqlFilter(txt_FilterPreview.Text, SqlFilterType.Full);
+            if (_om.Caches.Dx.IsValidFilter(filter))
+            {
+                lbl_FilterValid.Text = "FILTER STRING VALID";
+                btn_Add.Enabled = true;
+                return;
+            }
+            lbl_FilterValid.Text = "FILTER STRING INVALID";
+            btn_Add.Enabled = false;
+        }
+
+        private void AppendFilter(string filter)
+        {
+            if (filter.Length <= 0) return;
+            if (txt_FilterPreview.Text.Length > 0)
+            {
+                txt_FilterPreview.Text += " AND ";
+            }
+            txt_FilterPreview.Text += filter;
+        }
+
+        private void btn_Add_Click(object sender, EventArgs e)
+        {
+            if (ValidateFilter())
+            {
+                _om.Cfg.Filters.Dx.List.Add(new DxFilter(txt_FilterName.Text, txt_FilterPreview.Text));
+                Close();
+            }
+         
+        }
+
+        private void btn_Cancel_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        #region Secondary Methods
+
+        // Validates Name
+        private bool ValidateFilter()
+        {
+            if (txt_FilterName.Text.Length == 0)
+            {
+
+                lbl_FilterValid.Text = @"PLEASE NAME FILTER";
+                return false;
+            }
+            return true;
+        }
+
+        #endregion
+
+
+
+        #endregion
+    }
+}
