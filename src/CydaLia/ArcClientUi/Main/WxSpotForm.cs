@@ -219,7 +219,7 @@ namespace App.Tables
         internal static void SaveSettings<T0>(T0 settings, int key1, char key2) where T0 : SettingsBase => settings.Save();
 
         [SecuritySafeCritical]
-        internal static void RunHousekeeping<T0, T1>(T0 objMgr, T1 value, short key1, short key2) where T0 : ArcClientObjMgr where T1 : class => ((ArcClientObjMgr) objMgr).Housekeeping(value as string);
+        internal static void RunHousekeeping<T0, T1>(T0 objMgr, T1 value, short key1, short key2) where T0 : ArcClientObjMgr where T1 : class => ((ArcClientObjMgr) objMgr).RunHousekeeping(value as string);
 
         [SecuritySafeCritical]
         internal static void SetItemImage<T0, T1>(T0 item, T1 image, int key1, char key2) where T0 : ToolStripItem where T1 : Image => item.Image = image;
