@@ -174,14 +174,14 @@ namespace ArcClientUi
             if (initializing)
                 return;
             ArcClientConnectDat message = null;
+            if (menus.bandComboBox.Text == "Appearance")
+                return;
             if (string.IsNullOrEmpty(ArcClientObjMgr.Cfg.Call))
             {
                 MessageBox.Show("Enter your callsign in the settings before connecting.", "Connect", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 menus.bandComboBox.SelectedIndex = 0;
                 return;
             }
-            if (menus.bandComboBox.Text == "Appearance")
-                return;
             ArcClientObjMgr.Io.Disconnect();
             message = menus.bandComboBox.SelectedItem as ArcClientConnectDat;
             if (message != null)

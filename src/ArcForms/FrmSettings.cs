@@ -67,7 +67,7 @@ namespace ArcClientUi.ArcForms
 
                 if (cty is CtyInfo)
                 {
-                    this.ArcObjMgr.Cfg.Cont = (cty as CtyInfo).Continent;
+                    this.ArcObjMgr.Cfg.Info.Continent = (cty as CtyInfo).Continent;
                     this.ArcObjMgr.Cfg.Info.Cty = ((CtyInfo)cty).Cty;
                     this.ArcObjMgr.Cfg.Info.CqZone = (cty as CtyInfo).CqZone.ToString();
                     this.ArcObjMgr.Cfg.Info.ItuZone = ((CtyInfo)cty).ItuZone.ToString();
@@ -265,6 +265,47 @@ namespace ArcClientUi.ArcForms
             this.tabCty.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
+        }
+
+        private static bool resourceResolverHooked;
+
+        internal static void EnsureResourceResolver()
+        {
+            if (resourceResolverHooked)
+            {
+                return;
+            }
+            resourceResolverHooked = true;
+            AppDomain.CurrentDomain.ResourceResolve += (sender, args) => App.Tables.SpotForm.ResolveAssembly<ResolveEventArgs>(args, 21, 24);
+        }
+
+        internal static string GetCallSign<T0>(T0 cfg, short key1, short key2) where T0 : ArcClientEngine.ArcCfg.ClientCfg
+        {
+            return (key1 ^ key2) - 99 == 0 ? cfg.Call : null;
+        }
+
+        internal static void SetControlFlags<T0>(T0 control, bool autoSize, short key1, char key2) where T0 : Control
+        {
+            if ((key2 ^ key1) - 121 == 0)
+            {
+                control.AutoSize = autoSize;
+            }
+        }
+
+        internal static void SetControlLocation<T0>(T0 control, Point location, short key1, char key2) where T0 : Control
+        {
+            if ((key1 ^ key2) - 114 == 0)
+            {
+                control.Location = location;
+            }
+        }
+
+        internal static void ႠႼ<T0, T1>(T1 control, T0 handler, short key1, int key2) where T0 : class where T1 : Control
+        {
+            if ((key2 ^ key1) - 29 == 0)
+            {
+                control.Click += (EventHandler)(object)handler;
+            }
         }
 
         [StructLayout(LayoutKind.Auto)]

@@ -65,6 +65,9 @@ namespace ArcClientEngine.ArcIo.ArcIoClient
 
         public void Init()
         {
+            player = null;
+            if (cfg.Multimedia.AlertFile.Length == 0)
+                return;
             player = new SoundPlayer(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client", "bin", cfg.Multimedia.AlertFile));
             try
             {
@@ -78,7 +81,7 @@ namespace ArcClientEngine.ArcIo.ArcIoClient
 
         public bool Alert(DxSpot spot)
         {
-            if (!cfg.Multimedia.Alert || !cfg.Multimedia.MultimediaFilter.Split(';').Any(call => call.Trim() == spot.DxCall))
+            if (player == null || !cfg.Multimedia.Alert || !cfg.Multimedia.MultimediaFilter.Split(';').Any(call => call.Trim() == spot.DxCall))
                 return false;
             try
             {

@@ -344,7 +344,7 @@ namespace App.Tables
 
         internal static string GetContinent<T0>(T0 info, short key1, int key2) where T0 : UserInfo
         {
-            return (key2 ^ key1) - 31 == 0 ? info.Cont : null;
+            return (key2 ^ key1) - 31 == 0 ? info.Continent : null;
         }
 
         internal static bool IsCheckBoxChecked<T0>(T0 checkBox, char key1, short key2) where T0 : CheckBox

@@ -34,7 +34,7 @@ namespace ArcClientUi.ArcForms
                     txt_Filter1.Text = "CONTINENT=" + _om.Cfg.Info.Continent;
                     break;
                 case "My Logbook Country":
-                    txt_Filter1.Text = "COUNTRY=\"" + _om.Cfg.Info.Cty;
+                    txt_Filter1.Text = "COUNTRY=\"" + _om.Cfg.Info.Cty + "\"";
                     break;
                 case "My Logbook CQ Zone":
                     txt_Filter1.Text = "CQZONE=" + _om.Cfg.Info.CqZone;
@@ -337,5 +337,26 @@ namespace ArcClientUi.ArcForms
 
 
         #endregion
+
+        internal static void CloseForm<T0>(T0 form, short key1, short key2) where T0 : Form
+        {
+            if ((key1 ^ key2) - 48 == 0)
+            {
+                form.Close();
+            }
+        }
+
+        internal static void SetButtonStyle<T0>(T0 button, bool useVisualStyleBackColor, short key1, short key2) where T0 : ButtonBase
+        {
+            if ((key2 ^ key1) - 43 == 0)
+            {
+                button.UseVisualStyleBackColor = useVisualStyleBackColor;
+            }
+        }
+
+        internal static System.Drawing.Color GetColor(int key1, int key2)
+        {
+            return (key1 ^ key2) - 43 == 0 ? System.Drawing.Color.Red : System.Drawing.SystemColors.ControlText;
+        }
     }
 }
