@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ArcClientEngine.ArcCaches;
 using ArcClientEngine.ArcCfg;
@@ -41,11 +42,11 @@ namespace ArcClient.Tests
                 File.Delete(file);
         }
 
-        // Pumps the message loop until the condition holds or five seconds pass.
-        public static bool WaitFor(Func<bool> condition)
+        // Pumps the message loop until the condition holds or the time passes.
+        public static bool WaitFor(Func<bool> condition, int milliseconds = 5000)
         {
             var watch = Stopwatch.StartNew();
-            while (!condition() && watch.ElapsedMilliseconds < 5000)
+            while (!condition() && watch.ElapsedMilliseconds < milliseconds)
             {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(20);
@@ -53,13 +54,13 @@ namespace ArcClient.Tests
             return condition();
         }
 
-        // Runs the action on the first shown form of type T once a modal dialog is up, then closes that form.
-        public static void WhenShown<T>(Action<T> action) where T : Form
+        // Runs the action on the first shown form of type T (that matches) once a modal dialog is up, then closes that form.
+        public static void WhenShown<T>(Action<T> action, Func<T, bool> match = null) where T : Form
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (sender, e) =>
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (match == null || match(f)));
                 if (form == null)
                     return;
                 timer.Dispose();
@@ -73,6 +74,18 @@ namespace ArcClient.Tests
                 }
             };
             timer.Start();
+        }
+
+        // Catches the next message box and hands on its text.
+        public static void WhenMessage(Action<string> action)
+        {
+            WhenShown<Form>(box => action((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box)),
+                box => box.GetType().Name == "MessageBoxForm");
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
         }
     }
 }

@@ -37,7 +37,7 @@ namespace ArcClientEngine.ArcForms
 
         protected abstract SpotCache Cache(ArcClientObjMgr objMgr);
 
-        public virtual void Init(ArcClientObjMgr objMgr)
+        public void Init(ArcClientObjMgr objMgr)
         {
             arcClientObjMgr = objMgr;
             Text = string.IsNullOrEmpty(FilterName) ? TabText : TabText + " - " + FilterName;
@@ -81,9 +81,10 @@ namespace ArcClientEngine.ArcForms
 
         protected override SpotCache Cache(ArcClientObjMgr objMgr) => objMgr.Caches.Dx;
 
-        public override void Init(ArcClientObjMgr objMgr)
+        // The grid's columns are made anew when the window is docked: their kept widths are read back then.
+        protected override void OnLoad(EventArgs e)
         {
-            base.Init(objMgr);
+            base.OnLoad(e);
             if (!File.Exists(GridStatePath))
                 return;
             string[] widths = File.ReadAllText(GridStatePath).Split(',');

@@ -41,7 +41,7 @@ namespace ArcShared.Forms
             ResumeLayout(false);
         }
 
-        internal Label labelAbout;
+        private Label labelAbout;
         private Button buttonOk;
     }
 }
