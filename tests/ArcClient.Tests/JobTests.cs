@@ -116,10 +116,11 @@ namespace ArcClient.Tests
             using (Node node = ConnectedToNode())
             using (var other = new System.Net.Sockets.TcpClient("localhost", int.Parse(node.Port)))
             {
+                var status = (ToolStripButton)typeof(ArcClientMain).GetField("buttonStatus", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+                Assert.True(Support.WaitFor(() => status.Image == UiResources.GetUpdateBitmap()));
                 Click("Config", "Announcements", "None");
                 Click("Config", "WX", "None");
                 Click("Config", "WWV");
-                var status = (ToolStripButton)typeof(ArcClientMain).GetField("buttonStatus", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
                 new StreamWriter(other.GetStream()) { AutoFlush = true }.Write("W2XYZ\r\nDX 14025.0 DL1XYZ cq\r\nANNOUNCE hi\r\nWX sunny\r\nWWV SFI=150 A=5 K=2 quiet\r\n");
 
                 bool lit = false;
