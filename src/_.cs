@@ -317,9 +317,16 @@ namespace ArcClientUi
         }
         private void Help_Click(object sender, EventArgs e)
         {
-            Assembly assembly = Assembly.GetEntryAssembly();
-            string directory = Path.GetDirectoryName(assembly.Location);
-            Process.Start(directory + "\\docs\\help.html", "help becomes here");
+            try
+            {
+                Assembly assembly = Assembly.GetEntryAssembly();
+                string directory = Path.GetDirectoryName(assembly.Location);
+                Process.Start(directory + "/docs/help.html");
+            }
+            catch (Exception exception)
+            {
+                Log.Error(exception.Message);
+            }
         }
         private void Email_Click(object sender, EventArgs e)
         {

@@ -92,7 +92,7 @@ namespace ArcClient.Tests
         {
             string message = null;
             Support.WhenMessage(text => message = text);
-            menus.bandComboBox.SelectedIndex = 1;
+            main.Connect = "LOCAL";
             Assert.Equal("Enter your callsign in the settings before connecting.", message);
             Assert.Equal(0, menus.bandComboBox.SelectedIndex);
             Assert.False(ObjMgr.Io.ArxClients[0].IsConnected);
@@ -167,15 +167,15 @@ namespace ArcClient.Tests
             DataGridView grid = Grid(Windows<DxWindow>()[0]);
             for (int i = 0; i < 60; i++)
                 AddSpot("DL" + i + "XYZ", "K1ABC");
-            Assert.True(Support.WaitFor(() => grid.FirstDisplayedScrollingRowIndex > 0));
+            Assert.True(Support.WaitFor(() => grid.Rows[59].Displayed && !grid.Rows[0].Displayed));
 
             Click("AutoScroll", "DX");
             Click("AutoScroll", "Announcements");
             Click("AutoScroll", "WX");
-            grid.FirstDisplayedScrollingRowIndex = 0;
+            grid.CurrentCell = grid.Rows[0].Cells[0];
             AddSpot("JA1ABC", "K1ABC");
             Support.WaitFor(() => false, 500);
-            Assert.Equal(0, grid.FirstDisplayedScrollingRowIndex);
+            Assert.True(grid.Rows[0].Displayed);
             Assert.False(menus.helpMenu.Checked || menus.exitMenuItem.Checked || menus.saveMenuItem.Checked);
         }
 
@@ -256,7 +256,7 @@ namespace ArcClient.Tests
                 Assert.Equal(new[] { "Enter your callsign in Settings", "Invalid callsign", "Invalid frequency" }, errors.Take(3));
                 DataGridView grid = Grid(Windows<DxWindow>()[0]);
                 Assert.True(Support.WaitFor(() => grid.Rows.Count == 1));
-                Assert.Equal(new object[] { "JA1ABC", 21074.5, "K1ABC" }, new[] { "CALL", "FREQ", "SPOTTER" }.Select(column => grid.Rows[0].Cells[column].Value));
+                Assert.Equal(new object[] { "JA1ABC", 21074.5f, "K1ABC" }, new[] { "CALL", "FREQ", "SPOTTER" }.Select(column => grid.Rows[0].Cells[column].Value));
             }
         }
 
@@ -303,6 +303,10 @@ namespace ArcClient.Tests
         {
             Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client", "bin"));
             File.WriteAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Client", "bin", "alert.wav"), Wav());
+            // No sound card here: ALSA's null device takes the sound.
+            string alsa = Path.GetTempFileName();
+            File.WriteAllText(alsa, "pcm.!default { type null }\n");
+            Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", alsa);
             ObjMgr.Cfg.Multimedia.MultimediaFilter = "DL1XYZ;JA1ABC";
             string shown = null;
             Support.WhenShown<CfgMultimedia>(form =>

@@ -50,7 +50,7 @@ namespace ArcClientEngine.ArcCaches
         {
             this.ctyCache = ctyCache;
             this.ctyHdgDist = ctyHdgDist;
-            Table.Columns.Add("FREQ", typeof(double));
+            Table.Columns.Add("FREQ", typeof(float));
             Table.Columns.Add("CQZONE", typeof(int));
             Table.Columns.Add("ITUZONE", typeof(int));
             Table.Columns.Add("HEADING", typeof(int));

@@ -47,7 +47,7 @@ namespace ArcClientEngine.ArcForms
         public void AutoScrollGrid()
         {
             if (grid.RowCount > 0)
-                grid.FirstDisplayedScrollingRowIndex = grid.RowCount - 1;
+                grid.CurrentCell = grid.Rows[grid.RowCount - 1].Cells[0];
         }
 
         private void InitializeComponent()

@@ -88,5 +88,11 @@ namespace ArcClientEngine.ArcObjs
 
         public string Callsign { get; set; }
         public string CliSettings { get; set; }
+
+        // What the Connect box shows for this entry.
+        public override string ToString()
+        {
+            return Callsign;
+        }
     }
 }
