@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -427,6 +428,24 @@ namespace ArcClient.Tests
             Click("Config", "Cluster", "Network");
             Assert.Equal(2, rows);
             Assert.Equal("localhost:7301", ((ArcClientConnectDat)menus.bandComboBox.Items[1]).CliSettings);
+        }
+
+        [Fact]
+        public void CheckCallsignStartsTelnetToThisMachineOnTheConfiguredPort()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "arc-telnet");
+            Directory.CreateDirectory(folder);
+            File.Delete(Path.Combine(folder, "args"));
+            File.WriteAllText(Path.Combine(folder, "telnet.exe"), "#!/bin/sh\necho \"$@\" > " + folder + "/args\n");
+            Process.Start("chmod", "+x " + folder + "/telnet.exe").WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", folder + ":" + Environment.GetEnvironmentVariable("PATH"));
+            ObjMgr.Cfg.TelnetServer.Port = 7373;
+
+            Click("Config", "Check Callsign");
+            Assert.True(Support.WaitFor(() => File.Exists(Path.Combine(folder, "args"))));
+            Support.WaitFor(() => false, 200);
+            Assert.Equal("localhost 7373", File.ReadAllText(Path.Combine(folder, "args")).Trim());
+            Directory.Delete(folder, true);
         }
 
         [Fact]
