@@ -33,7 +33,7 @@ namespace ArcClient.Tests
             main = new ArcClientMain();
             main.Show();
             Application.DoEvents();
-            menus = (SpotForm.MenuHolder)typeof(ArcClientMain).GetField("menus", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+            menus = MenusOf(main);
         }
 
         public void Dispose()
@@ -44,6 +44,11 @@ namespace ArcClient.Tests
         }
 
         private ArcClientObjMgr ObjMgr => main.ArcClientObjMgr;
+
+        private static SpotForm.MenuHolder MenusOf(ArcClientMain window)
+        {
+            return (SpotForm.MenuHolder)typeof(ArcClientMain).GetField("menus", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
+        }
 
         private void Click(params string[] path)
         {
@@ -118,7 +123,8 @@ namespace ArcClient.Tests
             using (var other = new System.Net.Sockets.TcpClient("localhost", int.Parse(node.Port)))
             {
                 var status = (ToolStripButton)typeof(ArcClientMain).GetField("buttonStatus", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
-                Assert.True(Support.WaitFor(() => status.Image == UiResources.GetUpdateBitmap()));
+                ObjMgr.Io.ArxClients[0].Send("ANNOUNCE logged in");
+                Assert.True(Support.WaitFor(() => ObjMgr.Caches.Ann.Table.Rows.Count == 1));
                 Click("Config", "Announcements", "None");
                 Click("Config", "WX", "None");
                 Click("Config", "WWV");
@@ -126,7 +132,7 @@ namespace ArcClient.Tests
 
                 bool lit = false;
                 Assert.True(Support.WaitFor(() => (lit |= status.Image == UiResources.GetUpdateBitmap()) && Grid(Windows<WwvWindow>()[0]).Rows.Count == 1));
-                Assert.Equal(new[] { 1, 1, 1, 1 }, menus.dockPanel.Documents.Cast<Form>().Select(window => Grid(window).Rows.Count));
+                Assert.Equal(new[] { 1, 2, 1, 1 }, menus.dockPanel.Documents.Cast<Form>().Select(window => Grid(window).Rows.Count));
                 Assert.True(Support.WaitFor(() => status.Image == UiResources.GetStatusBitmap()));
             }
         }
@@ -328,7 +334,7 @@ namespace ArcClient.Tests
             using (var next = new ArcClientMain())
             {
                 next.Show();
-                Assert.True(((SpotForm.MenuHolder)typeof(ArcClientMain).GetField("menus", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(next)).statusBarMenuItem.Checked);
+                Assert.True(MenusOf(next).statusBarMenuItem.Checked);
                 Assert.True(next.ArcClientObjMgr.Cfg.Multimedia.FullAnnounce);
                 Assert.True(next.ArcClientObjMgr.Io.Multimedia.Alert(new DxSpot { DxCall = "DL1XYZ" }));
                 next.Close();
@@ -476,8 +482,7 @@ namespace ArcClient.Tests
                 next.Show();
                 Assert.Equal("K1ABC", next.ArcClientObjMgr.Cfg.Call);
                 Assert.Equal("REMOTE", next.ArcClientObjMgr.Caches.ArcConnects.List.Last().Callsign);
-                SpotForm.MenuHolder nextMenus = (SpotForm.MenuHolder)typeof(ArcClientMain).GetField("menus", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(next);
-                Assert.Equal(123, Grid(nextMenus.dockPanel.Documents.OfType<DxWindow>().Single()).Columns[0].Width);
+                Assert.Equal(123, Grid(MenusOf(next).dockPanel.Documents.OfType<DxWindow>().Single()).Columns[0].Width);
                 next.Close();
             }
         }
