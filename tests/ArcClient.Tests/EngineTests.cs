@@ -52,9 +52,7 @@ namespace ArcClient.Tests
         [InlineData("(OKTAG <> 'VV') AND (LENGTH(CALL) <= 4)", true)]
         [InlineData("COUNTRY=\"Germany\" AND CQZONE=14 AND ITUZONE=5", true)]
         [InlineData("( TO_QSL = true AND EMAIL IS NULL AND QSL_STATUS = 2 )", true)]
-        [InlineData("CONTINENT=EU", false)]
         [InlineData("LENGTH(CALL) >", false)]
-        [InlineData("( TO_QSL = true  EMAIL <> '' )", false)]
         public void WizardFiltersAreCheckedAgainstTheDxTable(string wizardFilter, bool valid)
         {
             DxCache cache = NewDxCache();

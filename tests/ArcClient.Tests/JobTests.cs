@@ -204,21 +204,28 @@ namespace ArcClient.Tests
         public void FilterWizardSaysWhetherTheFilterIsValidAndAddsItUnderItsName()
         {
             ObjMgr.Cfg.Info.Continent = "NA";
-            ObjMgr.Cfg.Info.Cty = "United States";
             var said = new List<string>();
             Support.WhenShown<DxFilterWizard>(wizard =>
             {
                 var tabs = Support.Find<TabControl>(wizard, "tab_Wizard");
                 var logbook = Support.Find<ComboBox>(wizard, "cbo_PreDef1");
                 var valid = Support.Find<Label>(wizard, "lbl_FilterValid");
+                Action finish = () =>
+                {
+                    tabs.SelectedIndex = 0;
+                    tabs.SelectedIndex = 6;
+                    said.Add(valid.Text + " " + Support.Find<Button>(wizard, "btn_Add").Enabled);
+                };
+                var qslSend = Support.Find<CheckBox>(wizard, "ts_QslSend");
+                qslSend.Checked = true;
+                qslSend.Checked = false;
+                finish();
+                qslSend.Checked = true;
+                Support.Find<ComboBox>(wizard, "cbo_Email").SelectedIndex = 1;
+                finish();
                 Support.Find<CheckBox>(wizard, "ts_Text1").Checked = true;
                 logbook.SelectedIndex = 1;
-                tabs.SelectedIndex = 6;
-                said.Add(valid.Text + " " + Support.Find<Button>(wizard, "btn_Add").Enabled);
-                logbook.SelectedIndex = 2;
-                tabs.SelectedIndex = 0;
-                tabs.SelectedIndex = 6;
-                said.Add(valid.Text);
+                finish();
                 Support.Find<Button>(wizard, "btn_Add").PerformClick();
                 said.Add(valid.Text);
                 Support.Find<TextBox>(wizard, "txt_FilterName").Text = "Home";
@@ -226,10 +233,10 @@ namespace ArcClient.Tests
             });
             Click("Filters", "DX Filter Wizard");
 
-            Assert.Equal(new[] { "FILTER STRING INVALID False", "FILTER STRING VALID", "PLEASE NAME FILTER" }, said);
+            Assert.Equal(new[] { "FILTER STRING VALID True", "FILTER STRING VALID True", "FILTER STRING VALID True", "PLEASE NAME FILTER" }, said);
             DxFilter added = Assert.Single(ObjMgr.Cfg.Filters.Dx.List);
             Assert.Equal("Home", added.Name);
-            Assert.Equal("OKTAG <> 'VV' AND COUNTRY=\"United States\"", added.Filter);
+            Assert.Equal("(OKTAG <> 'VV') AND ((TO_QSL = true AND EMAIL <> '')) AND CONTINENT=\"NA\"", added.Filter);
         }
 
         [Fact]

@@ -31,7 +31,7 @@ namespace ArcClientUi.ArcForms
                     txt_Filter1.Text = String.Empty;
                     break;
                 case "My Logbook Continent":
-                    txt_Filter1.Text = "CONTINENT=" + _om.Cfg.Info.Continent;
+                    txt_Filter1.Text = "CONTINENT=\"" + _om.Cfg.Info.Continent + "\"";
                     break;
                 case "My Logbook Country":
                     txt_Filter1.Text = "COUNTRY=\"" + _om.Cfg.Info.Cty + "\"";
@@ -181,7 +181,8 @@ namespace ArcClientUi.ArcForms
 
             txt_Filter3.Text += GenerateReual3();
             txt_Filter3.Text += GenerateReual1();
-            txt_Filter3.Text = "(" + txt_Filter3.Text + ")";
+            // Each part is padded with a space on both sides: where two meet, join them with AND.
+            txt_Filter3.Text = txt_Filter3.Text.Length == 0 ? string.Empty : "(" + txt_Filter3.Text.Trim().Replace("  ", " AND ") + ")";
         }
 
         private string GenerateReual3()
