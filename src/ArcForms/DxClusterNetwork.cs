@@ -1,5 +1,7 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using ArcClientEngine.ArcObjs;
 
@@ -10,15 +12,34 @@ namespace ArcClientUi.ArcForms
         public DxClusterNetwork(ArcClientObjMgr objMgr)
         {
             this.InitializeComponent();
-            this.gridNodes.DataSource = objMgr.Caches.ArcConnects.List;
+            // Mono's grid fails when a user adds a row to a bound list: the grid holds copies of the nodes,
+            // written back into the same list (the Connect box's data source) on closing.
+            this.nodes = objMgr.Caches.ArcConnects.List;
+            foreach (ArcClientConnectDat node in this.nodes)
+            {
+                this.gridNodes.Rows.Add(node.Callsign, node.CliSettings);
+            }
+            this.gridNodes.Rows[0].ReadOnly = true;
         }
 
-        private void GridNodes_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        private void DxClusterNetwork_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (this.gridNodes.Rows.Count > 0)
+            this.gridNodes.EndEdit();
+            DataGridViewRow[] rows = this.gridNodes.Rows.Cast<DataGridViewRow>().Where(row => !row.IsNewRow).ToArray();
+            for (int i = 0; i < rows.Length; i++)
             {
-                this.gridNodes.Rows[0].ReadOnly = true;
+                if (i == this.nodes.Count)
+                {
+                    this.nodes.Add(new ArcClientConnectDat());
+                }
+                this.nodes[i].Callsign = (string)rows[i].Cells[0].Value;
+                this.nodes[i].CliSettings = (string)rows[i].Cells[1].Value;
             }
+            while (this.nodes.Count > rows.Length)
+            {
+                this.nodes.RemoveAt(rows.Length);
+            }
+            this.nodes.ResetBindings();
         }
 
         private void GridNodes_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
@@ -28,7 +49,6 @@ namespace ArcClientUi.ArcForms
 
         private void CloseButton_Click(object sender, EventArgs e)
         {
-            this.gridNodes.EndEdit();
             this.Close();
         }
 
@@ -44,21 +64,17 @@ namespace ArcClientUi.ArcForms
             this.gridNodes.AllowUserToAddRows = true;
             this.gridNodes.AllowUserToDeleteRows = true;
             this.gridNodes.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.gridNodes.AutoGenerateColumns = false;
             this.gridNodes.Columns.AddRange(new DataGridViewColumn[] { this.columnNode, this.columnSettings });
             this.gridNodes.Location = new Point(12, 12);
             this.gridNodes.Name = "gridNodes";
             this.gridNodes.Size = new Size(360, 200);
             this.gridNodes.TabIndex = 0;
-            this.gridNodes.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.GridNodes_DataBindingComplete);
             this.gridNodes.UserDeletingRow += new DataGridViewRowCancelEventHandler(this.GridNodes_UserDeletingRow);
 
-            this.columnNode.DataPropertyName = "Callsign";
             this.columnNode.HeaderText = "Node";
             this.columnNode.Name = "columnNode";
             this.columnNode.Width = 120;
 
-            this.columnSettings.DataPropertyName = "CliSettings";
             this.columnSettings.HeaderText = "Host:Port";
             this.columnSettings.Name = "columnSettings";
             this.columnSettings.Width = 190;
@@ -80,10 +96,12 @@ namespace ArcClientUi.ArcForms
             this.Name = "DxClusterNetwork";
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Cluster Network";
+            this.FormClosing += new FormClosingEventHandler(this.DxClusterNetwork_FormClosing);
             ((System.ComponentModel.ISupportInitialize)this.gridNodes).EndInit();
             this.ResumeLayout(false);
         }
 
+        private readonly BindingList<ArcClientConnectDat> nodes;
         private DataGridView gridNodes;
         private DataGridViewTextBoxColumn columnNode;
         private DataGridViewTextBoxColumn columnSettings;

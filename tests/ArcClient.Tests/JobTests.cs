@@ -432,15 +432,26 @@ namespace ArcClient.Tests
         public void NetworkEditsTheNodeListThatTheConnectBoxShows()
         {
             int rows = 0;
+            bool firstReadOnly = false;
             Support.WhenShown<DxClusterNetwork>(form =>
             {
                 DataGridView grid = Support.Find<DataGridView>(form, "gridNodes");
                 rows = grid.Rows.Cast<DataGridViewRow>().Count(row => !row.IsNewRow);
+                firstReadOnly = grid.Rows[0].ReadOnly;
                 grid.Rows[1].Cells[1].Value = "localhost:7301";
+                grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[0];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "SECOND";
+                grid.CurrentCell = grid.Rows[2].Cells[1];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "localhost:7302";
+                Support.Find<Button>(form, "btnClose").PerformClick();
             });
             Click("Config", "Cluster", "Network");
             Assert.Equal(2, rows);
-            Assert.Equal("localhost:7301", ((ArcClientConnectDat)menus.bandComboBox.Items[1]).CliSettings);
+            Assert.True(firstReadOnly);
+            Assert.Equal(new[] { "Appearance ", "LOCAL localhost:7301", "SECOND localhost:7302" },
+                menus.bandComboBox.Items.Cast<ArcClientConnectDat>().Select(node => node.Callsign + " " + node.CliSettings));
         }
 
         [Fact]

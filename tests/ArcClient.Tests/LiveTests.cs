@@ -1,7 +1,11 @@
 using System.Linq;
+using ArcClientEngine.ArcCfg;
+using ArcClientEngine.ArcIo;
 using ArcClientEngine.ArcObjs;
 using ArcInterfaces.Spots;
 using ArcShared.ExtensionMethods;
+using log4net.Appender;
+using log4net.Config;
 using Xunit;
 
 namespace ArcClient.Tests
@@ -41,6 +45,18 @@ namespace ArcClient.Tests
                 objMgr.ShutDown();
                 Assert.False(client.IsConnected);
             }
+        }
+
+        [Fact]
+        public void ConnectLogsANodeWithoutAUsableHostPort()
+        {
+            var log = new MemoryAppender();
+            BasicConfigurator.Configure(log);
+            var io = new Io(new ClientCfg());
+            foreach (string settings in new[] { null, "localhost", "localhost:port" })
+                io.Connect(new ArcClientConnectDat("BAD", settings));
+            Assert.False(io.ArxClients[0].IsConnected);
+            Assert.Equal(3, log.GetEvents().Count(logged => logged.RenderedMessage.StartsWith("BAD: ")));
         }
 
         [Fact]

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Media;
-using System.Net.Sockets;
 using ArcClientEngine.ArcCfg;
 using ArcClientEngine.ArcIo.ArcIoClient;
 using ArcClientEngine.ArcObjs;
@@ -27,16 +26,16 @@ namespace ArcClientEngine.ArcIo
         public List<TcpClient> ArxClients { get; } = new List<TcpClient> { new TcpClient() };
         public Multimedia Multimedia { get; }
 
-        // Connects to the node's host:port and logs in with the configured call.
+        // Connects to the node's host:port and logs in with the configured call; logs a node it cannot reach.
         public void Connect(ArcClientConnectDat node)
         {
-            string[] hostPort = node.CliSettings.Split(':');
             try
             {
+                string[] hostPort = node.CliSettings.Split(':');
                 ArxClients[0].Connect(hostPort[0], int.Parse(hostPort[1]));
                 ArxClients[0].Send(cfg.Call);
             }
-            catch (SocketException exception)
+            catch (Exception exception)
             {
                 Log.Error(node.Callsign + ": " + exception.Message);
             }
