@@ -39,12 +39,12 @@ namespace ArcClientUi.ArcForms
             {
                 this.nodes.RemoveAt(rows.Length);
             }
-            this.nodes.ResetBindings();
         }
 
-        private void GridNodes_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
+        // Mono's Delete key removes the selected rows without raising UserDeletingRow.
+        private void GridNodes_SelectionChanged(object sender, EventArgs e)
         {
-            e.Cancel = e.Row.Index == 0;
+            this.gridNodes.AllowUserToDeleteRows = !this.gridNodes.Rows[0].Selected;
         }
 
         private void CloseButton_Click(object sender, EventArgs e)
@@ -69,7 +69,7 @@ namespace ArcClientUi.ArcForms
             this.gridNodes.Name = "gridNodes";
             this.gridNodes.Size = new Size(360, 200);
             this.gridNodes.TabIndex = 0;
-            this.gridNodes.UserDeletingRow += new DataGridViewRowCancelEventHandler(this.GridNodes_UserDeletingRow);
+            this.gridNodes.SelectionChanged += new EventHandler(this.GridNodes_SelectionChanged);
 
             this.columnNode.HeaderText = "Node";
             this.columnNode.Name = "columnNode";

@@ -438,19 +438,25 @@ namespace ArcClient.Tests
                 DataGridView grid = Support.Find<DataGridView>(form, "gridNodes");
                 rows = grid.Rows.Cast<DataGridViewRow>().Count(row => !row.IsNewRow);
                 firstReadOnly = grid.Rows[0].ReadOnly;
-                grid.Rows[1].Cells[1].Value = "localhost:7301";
                 grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[0];
                 grid.BeginEdit(true);
                 grid.EditingControl.Text = "SECOND";
                 grid.CurrentCell = grid.Rows[2].Cells[1];
                 grid.BeginEdit(true);
                 grid.EditingControl.Text = "localhost:7302";
+                grid.EndEdit();
+                foreach (int row in new[] { 0, 1 })
+                {
+                    grid.ClearSelection();
+                    grid.Rows[row].Selected = true;
+                    typeof(DataGridView).GetMethod("ProcessDeleteKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { Keys.Delete });
+                }
                 Support.Find<Button>(form, "btnClose").PerformClick();
             });
             Click("Config", "Cluster", "Network");
             Assert.Equal(2, rows);
             Assert.True(firstReadOnly);
-            Assert.Equal(new[] { "Appearance ", "LOCAL localhost:7301", "SECOND localhost:7302" },
+            Assert.Equal(new[] { "Appearance ", "SECOND localhost:7302" },
                 menus.bandComboBox.Items.Cast<ArcClientConnectDat>().Select(node => node.Callsign + " " + node.CliSettings));
         }
 
