@@ -1,4 +1,8 @@
+using System;
+using System.IO;
 using System.Linq;
+using System.Net.Sockets;
+using System.Threading;
 using ArcClientEngine.ArcCfg;
 using ArcClientEngine.ArcIo;
 using ArcClientEngine.ArcObjs;
@@ -44,6 +48,32 @@ namespace ArcClient.Tests
                 Assert.Equal(new[] { 1, 1, 0, 1 }, new ArcClientEngine.ArcCaches.SpotCache[] { objMgr.Caches.Dx, objMgr.Caches.Ann, objMgr.Caches.Wx, objMgr.Caches.Wwv }.Select(c => c.Table.Rows.Count));
                 objMgr.ShutDown();
                 Assert.False(client.IsConnected);
+            }
+        }
+
+        // Picking a node again disconnects while another user's lines still arrive: the reader stops, the program runs on
+        // (an exception left to the reader's thread ends the program; the test host only reports it).
+        [Fact]
+        public void ReconnectingWhileLinesArriveKeepsTheProgramRunning()
+        {
+            object unhandled = null;
+            AppDomain.CurrentDomain.UnhandledException += (sender, e) => unhandled = e.ExceptionObject;
+            using (var node = new Node())
+            using (var other = new TcpClient("localhost", int.Parse(node.Port)))
+            {
+                var writer = new StreamWriter(other.GetStream()) { AutoFlush = true };
+                writer.Write("W2XYZ\r\n");
+                new Thread(() => new StreamReader(other.GetStream()).ReadToEnd()) { IsBackground = true }.Start();
+                var io = new Io(new ClientCfg { Call = "K1ABC" });
+                for (int i = 0; i < 30; i++)
+                {
+                    io.Connect(new ArcClientConnectDat("TEST", "localhost:" + node.Port));
+                    for (int line = 0; line < 100; line++)
+                        writer.Write("ANNOUNCE line " + line + "\r\n");
+                    io.Disconnect();
+                }
+                Thread.Sleep(500);
+                Assert.Null(unhandled);
             }
         }
 

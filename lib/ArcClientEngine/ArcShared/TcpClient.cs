@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Concurrent;
 using System.IO;
 using System.Net.Sockets;
@@ -34,7 +35,7 @@ namespace ArcShared.ArcIo.Tcp
                 while ((line = reader.ReadLine()) != null)
                     Received.Enqueue(line);
             }
-            catch (IOException)
+            catch (Exception exception) when (exception is IOException || exception is ObjectDisposedException)
             {
             }
             connection.Close();
