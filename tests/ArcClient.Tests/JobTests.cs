@@ -225,6 +225,7 @@ namespace ArcClient.Tests
                 finish();
                 Support.Find<CheckBox>(wizard, "ts_Text1").Checked = true;
                 logbook.SelectedIndex = 1;
+                Support.Find<ComboBox>(wizard, "cbo_TxTZone").SelectedIndex = 14;
                 finish();
                 Support.Find<Button>(wizard, "btn_Add").PerformClick();
                 said.Add(valid.Text);
@@ -236,7 +237,7 @@ namespace ArcClient.Tests
             Assert.Equal(new[] { "FILTER STRING VALID True", "FILTER STRING VALID True", "FILTER STRING VALID True", "PLEASE NAME FILTER" }, said);
             DxFilter added = Assert.Single(ObjMgr.Cfg.Filters.Dx.List);
             Assert.Equal("Home", added.Name);
-            Assert.Equal("(OKTAG <> 'VV') AND ((TO_QSL = true AND EMAIL <> '')) AND CONTINENT=\"NA\"", added.Filter);
+            Assert.Equal("(OKTAG <> 'VV') AND ((TO_QSL = true AND EMAIL <> '')) AND CONTINENT=\"NA\" AND CQZONE=14", added.Filter);
         }
 
         [Fact]
@@ -323,9 +324,13 @@ namespace ArcClient.Tests
             Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", alsa);
             ObjMgr.Cfg.Multimedia.MultimediaFilter = "DL1XYZ;JA1ABC";
             string shown = null;
+            object offered = null;
             Support.WhenShown<CfgMultimedia>(form =>
             {
                 shown = Support.Find<TextBox>(form, "textBoxMultimediaFilter").Text;
+                // The sound player plays WAV files: the browse dialog offers them first.
+                Support.WhenShown<Form>(dialog => offered = dialog.Controls.OfType<ComboBox>().First().Items[0], dialog => dialog.Text == "Open");
+                Support.Find<Button>(form, "cfgRevertButton").PerformClick();
                 Support.Find<TextBox>(form, "textBoxMultimediaChatAlertExampleFile").Text = "alert.wav";
                 Support.Find<Button>(form, "cfgOk").PerformClick();
             });
@@ -334,6 +339,7 @@ namespace ArcClient.Tests
             Click("Multimedia", "Alert");
 
             Assert.Equal("DL1XYZ;JA1ABC", shown);
+            Assert.Equal("WAV格式(*.wav)", offered);
             Assert.Equal("alert.wav", ObjMgr.Cfg.Multimedia.AlertFile);
             Assert.True(ObjMgr.Io.Multimedia.Alert(new DxSpot { DxCall = "JA1ABC" }));
             Assert.False(ObjMgr.Io.Multimedia.Alert(new DxSpot { DxCall = "W1AW" }));

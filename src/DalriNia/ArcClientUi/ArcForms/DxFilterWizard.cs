@@ -53,49 +53,49 @@ namespace ArcClientUi.ArcForms
                     txt_Zone.Text = string.Empty;
                     break;
                 case "CQ Zone 1":
-                    txt_Zone.Text = "ITUZONE=1";
+                    txt_Zone.Text = "CQZONE=1";
                     break;
                 case "CQ Zone 2":
-                    txt_Zone.Text = "ITUZONE=2";
+                    txt_Zone.Text = "CQZONE=2";
                     break;
                 case "CQ Zone 3":
-                    txt_Zone.Text = "ITUZONE=3";
+                    txt_Zone.Text = "CQZONE=3";
                     break;
                 case "CQ Zone 4":
-                    txt_Zone.Text = "ITUZONE=4";
+                    txt_Zone.Text = "CQZONE=4";
                     break;
                 case "CQ Zone 5":
-                    txt_Zone.Text = "ITUZONE=5";
+                    txt_Zone.Text = "CQZONE=5";
                     break;
                 case "CQ Zone 6":
-                    txt_Zone.Text = "ITUZONE=6";
+                    txt_Zone.Text = "CQZONE=6";
                     break;
                 case "CQ Zone 7":
-                    txt_Zone.Text = "ITUZONE=7";
+                    txt_Zone.Text = "CQZONE=7";
                     break;
                 case "CQ Zone 8":
-                    txt_Zone.Text = "ITUZONE=8";
+                    txt_Zone.Text = "CQZONE=8";
                     break;
                 case "CQ Zone 9":
-                    txt_Zone.Text = "ITUZONE=9";
+                    txt_Zone.Text = "CQZONE=9";
                     break;
                 case "CQ Zone 10":
-                    txt_Zone.Text = "ITUZONE=10";
+                    txt_Zone.Text = "CQZONE=10";
                     break;
                 case "CQ Zone 11":
-                    txt_Zone.Text = "ITUZONE=11";
+                    txt_Zone.Text = "CQZONE=11";
                     break;
                 case "CQ Zone 12":
-                    txt_Zone.Text = "ITUZONE=12" ;
+                    txt_Zone.Text = "CQZONE=12" ;
                     break;
                 case "CQ Zone 13":
-                    txt_Zone.Text = "ITUZONE=13";
+                    txt_Zone.Text = "CQZONE=13";
                     break;
                 case "CQ Zone 14":
-                    txt_Zone.Text = "ITUZONE=14";
+                    txt_Zone.Text = "CQZONE=14";
                     break;
                 case "CQ Zone 15":
-                    txt_Zone.Text = "ITUZONE=15";
+                    txt_Zone.Text = "CQZONE=15";
                     break;
             }
         }

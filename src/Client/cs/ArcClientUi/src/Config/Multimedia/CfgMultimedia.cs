@@ -32,11 +32,11 @@ namespace ArcClientUi.ArcForms
         private void cfgRevert_Click(object sender, EventArgs e)
         {
             System.Reflection.Assembly _assembly = System.Reflection.Assembly.GetExecutingAssembly();
-            string ARCFILEPATH = System.IO.Path.GetDirectoryName(_assembly.Location) + "/Ark.exe";
+            string ARCFILEPATH = System.IO.Path.GetDirectoryName(_assembly.Location) + "/Client/bin";
 
             OpenFileDialog openFileDialog = new OpenFileDialog();
             openFileDialog.InitialDirectory = ARCFILEPATH;
-            openFileDialog.Filter = "MP3格式(*.mp3)|*.mp3|所有文件(*.*)|*.*";
+            openFileDialog.Filter = "WAV格式(*.wav)|*.wav|所有文件(*.*)|*.*";
             openFileDialog.FilterIndex = 2;
             openFileDialog.RestoreDirectory = true;
 
@@ -44,6 +44,7 @@ namespace ArcClientUi.ArcForms
             {
                 textBoxMultimediaChatAlertExampleFile.Text = openFileDialog.SafeFileName;
             }
+            openFileDialog.Dispose();
         }
 
         private void cfgCancel_Click(object sender, EventArgs e)
@@ -69,7 +70,8 @@ namespace ArcClientUi.ArcForms
 
                 
                 SoundPlayer player = new SoundPlayer(filePath);
-                player.PlaySync();
+                player.Load();
+                player.Play();
             }
             catch (Exception ex)
             {
