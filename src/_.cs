@@ -53,6 +53,7 @@ namespace ArcClientUi
             catch (Exception exception)
             {
                 Log.Fatal(exception.Message);
+                throw;
             }
             initializing = false;
         }
@@ -163,11 +164,13 @@ namespace ArcClientUi
         {
             Form form = new FrmUpdateCty(ArcClientObjMgr.Cfg.ClientCty.Url);
             form.ShowDialog();
+            form.Dispose();
         }
         private void Settings_Click(object sender, EventArgs e)
         {
             var form = new FrmSettings(ArcClientObjMgr);
             form.ShowDialog();
+            form.Dispose();
         }
         private void Connection_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -204,26 +207,31 @@ namespace ArcClientUi
         {
             Form form = new DxSpotRateGraph(ArcClientObjMgr);
             form.ShowDialog();
+            form.Dispose();
         }
         private void SkimmerRate_Click(object sender, EventArgs e)
         {
             Form form = new SkimmerSpotRateGraph(ArcClientObjMgr);
             form.ShowDialog();
+            form.Dispose();
         }
         private void DxFilterViewer_Click(object sender, EventArgs e)
         {
             Form form = new FilterViewer(ArcClientObjMgr, FilterType.Dx);
             form.ShowDialog();
+            form.Dispose();
         }
         private void AnnFilterViewer_Click(object sender, EventArgs e)
         {
             Form form = new FilterViewer(ArcClientObjMgr, FilterType.Ann);
             form.ShowDialog();
+            form.Dispose();
         }
         private void WxFilterViewer_Click(object sender, EventArgs e)
         {
             Form form = new FilterViewer(ArcClientObjMgr, FilterType.Wx);
             form.ShowDialog();
+            form.Dispose();
         }
         private void DxDefault_Click(object sender, EventArgs e)
         {
@@ -241,6 +249,7 @@ namespace ArcClientUi
             {
                 OpenDxWindow(((FilterPicker)form).FilterName, ((FilterPicker)form).Filter);
             }
+            form.Dispose();
         }
         private void OpenDxWindow(string filterName, string filter)
         {
@@ -266,6 +275,7 @@ namespace ArcClientUi
             {
                 OpenAnnWindow(((FilterPicker)form).FilterName, ((FilterPicker)form).Filter);
             }
+            form.Dispose();
         }
         private void OpenAnnWindow(string filterName, string filter)
         {
@@ -291,6 +301,7 @@ namespace ArcClientUi
             {
                 OpenWxWindow((form as FilterPicker).FilterName, (form as FilterPicker).Filter);
             }
+            form.Dispose();
         }
         private void OpenWxWindow(string filterName, string filter)
         {
@@ -304,6 +315,7 @@ namespace ArcClientUi
         {
             Form form = new CfgMultimedia(ArcClientObjMgr);
             form.ShowDialog();
+            form.Dispose();
         }
         private void FullAnnounce_Click(object sender, EventArgs e)
         {
@@ -344,11 +356,13 @@ namespace ArcClientUi
             HelpAboutClient about = new HelpAboutClient();
             about.Init(ArcClientObjMgr.Cfg.Call, UtilsVersion.LongVersionAndBits);
             about.ShowDialog();
+            about.Dispose();
         }
         private void FilterWizard_Click(object sender, EventArgs e)
         {
             Form form = new DxFilterWizard(ArcClientObjMgr);
             form.ShowDialog();
+            form.Dispose();
         }
         private void Spots_Click(object sender, EventArgs e)
         {
@@ -357,6 +371,7 @@ namespace ArcClientUi
             {
                 form = new SpotForm(ArcClientObjMgr);
                 form.ShowDialog();
+                form.Dispose();
             }
             else
             {
@@ -369,6 +384,7 @@ namespace ArcClientUi
             {
                 Form form = new WxSpotForm(ArcClientObjMgr, true);
                 form.ShowDialog();
+                form.Dispose();
             }
             else
             {
@@ -381,6 +397,7 @@ namespace ArcClientUi
             {
                 Form form = new WxSpotForm(ArcClientObjMgr, false);
                 form.ShowDialog();
+                form.Dispose();
             }
             else
             {
@@ -394,6 +411,7 @@ namespace ArcClientUi
         {
             Form form = new DxClusterNetwork(ArcClientObjMgr);
             form.ShowDialog();
+            form.Dispose();
         }
 
         private void Response_Click(object sender, EventArgs e)
