@@ -350,6 +350,10 @@ namespace ArcClient.Tests
                 Assert.True(MenusOf(next).statusBarMenuItem.Checked);
                 Assert.True(next.ArcClientObjMgr.Cfg.Multimedia.FullAnnounce);
                 Assert.True(next.ArcClientObjMgr.Io.Multimedia.Alert(new DxSpot { DxCall = "DL1XYZ" }));
+                // A sound file that is not in Client/bin: logged, and no alert (Mono's player would end the program on it).
+                next.ArcClientObjMgr.Cfg.Multimedia.AlertFile = "elsewhere.wav";
+                next.ArcClientObjMgr.Io.Multimedia.Init();
+                Assert.False(next.ArcClientObjMgr.Io.Multimedia.Alert(new DxSpot { DxCall = "DL1XYZ" }));
                 next.Close();
             }
         }

@@ -75,6 +75,7 @@ namespace ArcClientEngine.ArcIo.ArcIoClient
             catch (Exception exception)
             {
                 Log.Error(exception.Message);
+                player = null;
             }
         }
 
