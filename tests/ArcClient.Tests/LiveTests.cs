@@ -63,7 +63,7 @@ namespace ArcClient.Tests
             {
                 var writer = new StreamWriter(other.GetStream()) { AutoFlush = true };
                 writer.Write("W2XYZ\r\n");
-                new Thread(() => new StreamReader(other.GetStream()).ReadToEnd()) { IsBackground = true }.Start();
+                other.GetStream().CopyToAsync(Stream.Null);
                 var io = new Io(new ClientCfg { Call = "K1ABC" });
                 for (int i = 0; i < 30; i++)
                 {
