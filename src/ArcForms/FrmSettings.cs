@@ -20,13 +20,15 @@ namespace ArcClientUi.ArcForms
         private GroupBox grpUser;
         private TextBox cntrlUserLongitude;
         private TextBox cntrlUserLatitude;
+        private TextBox cntrlUserCall;
         private Label lblUserLongitude;
         private Label lblUserLatitude;
         private Label lblUserCall;
+        private Button btnCancel;
         private Button btnOk;
+        private Label lblInfo;
         private TabPage tabCty;
         private CheckBox cntrlAutoUpdateCty;
-        private FrmUpdateCty.UiControls uiControls = new FrmUpdateCty.UiControls();
 
         public FrmSettings()
         {
@@ -40,8 +42,8 @@ namespace ArcClientUi.ArcForms
 
         private void FrmSettings_Load(object sender, EventArgs e)
         {
-            this.uiControls.InfoLabel.Text = string.Empty;
-            this.uiControls.UrlTextBox.Text = this.ArcObjMgr.Cfg.Call;
+            this.lblInfo.Text = string.Empty;
+            this.cntrlUserCall.Text = this.ArcObjMgr.Cfg.Call;
 
             this.cntrlUserLatitude.Text = this.ArcObjMgr.Cfg.Info.Latitude.ToString();
             this.cntrlUserLongitude.Text = this.ArcObjMgr.Cfg.Info.Longitude.ToString();
@@ -58,12 +60,12 @@ namespace ArcClientUi.ArcForms
         {
             if (this.ValidSetting())
             {
-                this.ArcObjMgr.Cfg.Call = this.uiControls.UrlTextBox.Text;
+                this.ArcObjMgr.Cfg.Call = this.cntrlUserCall.Text;
 
                 this.ArcObjMgr.Cfg.Info.Latitude = float.Parse(this.cntrlUserLatitude.Text, new System.Globalization.CultureInfo("en-US"));
                 this.ArcObjMgr.Cfg.Info.Longitude = float.Parse(this.cntrlUserLongitude.Text, new System.Globalization.CultureInfo("en-US"));
 
-                object cty = this.ArcObjMgr.Caches.CtyCache.CtyInfoFromCall(this.uiControls.UrlTextBox.Text);
+                object cty = this.ArcObjMgr.Caches.CtyCache.CtyInfoFromCall(this.cntrlUserCall.Text);
 
                 if (cty is CtyInfo)
                 {
@@ -83,23 +85,23 @@ namespace ArcClientUi.ArcForms
 
         private bool ValidSetting()
         {
-            if (this.uiControls.UrlTextBox.Text == string.Empty)
+            if (this.cntrlUserCall.Text == string.Empty)
             {
-                this.uiControls.InfoLabel.Text = "Enter your name";
+                this.lblInfo.Text = "Enter your name";
 
                 return false;
             }
 
             if (!UtilsNumeric.IsFloat(this.cntrlUserLatitude.Text))
             {
-                this.uiControls.InfoLabel.Text = "Only number";
+                this.lblInfo.Text = "Only number";
 
                 return false;
             }
 
             if (!UtilsNumeric.IsFloat(this.cntrlUserLongitude.Text))
             {
-                this.uiControls.InfoLabel.Text = "Only number";
+                this.lblInfo.Text = "Only number";
 
                 return false;
             }
@@ -124,13 +126,13 @@ namespace ArcClientUi.ArcForms
             this.grpUser = new GroupBox();
             this.cntrlUserLongitude = new TextBox();
             this.cntrlUserLatitude = new TextBox();
-            this.uiControls.UrlTextBox = new TextBox();
+            this.cntrlUserCall = new TextBox();
             this.lblUserLongitude = new Label();
             this.lblUserLatitude = new Label();
             this.lblUserCall = new Label();
-            this.uiControls.ActionButton = new Button();
+            this.btnCancel = new Button();
             this.btnOk = new Button();
-            this.uiControls.InfoLabel = new Label();
+            this.lblInfo = new Label();
             this.tabCty = new TabPage();
             this.cntrlAutoUpdateCty = new CheckBox();
             this.tabSettings.SuspendLayout();
@@ -158,7 +160,7 @@ namespace ArcClientUi.ArcForms
 
             this.grpUser.Controls.Add(this.cntrlUserLongitude);
             this.grpUser.Controls.Add(this.cntrlUserLatitude);
-            this.grpUser.Controls.Add(this.uiControls.UrlTextBox);
+            this.grpUser.Controls.Add(this.cntrlUserCall);
             this.grpUser.Controls.Add(this.lblUserLongitude);
             this.grpUser.Controls.Add(this.lblUserLatitude);
             this.grpUser.Controls.Add(this.lblUserCall);
@@ -179,11 +181,11 @@ namespace ArcClientUi.ArcForms
             this.cntrlUserLatitude.Size = new Size(100, 20);
             this.cntrlUserLatitude.TabIndex = 4;
 
-            this.uiControls.UrlTextBox.CharacterCasing = CharacterCasing.Upper;
-            this.uiControls.UrlTextBox.Location = new Point(108, 36);
-            this.uiControls.UrlTextBox.Name = "cntrlUserCall";
-            this.uiControls.UrlTextBox.Size = new Size(100, 20);
-            this.uiControls.UrlTextBox.TabIndex = 3;
+            this.cntrlUserCall.CharacterCasing = CharacterCasing.Upper;
+            this.cntrlUserCall.Location = new Point(108, 36);
+            this.cntrlUserCall.Name = "cntrlUserCall";
+            this.cntrlUserCall.Size = new Size(100, 20);
+            this.cntrlUserCall.TabIndex = 3;
 
             this.lblUserLongitude.AutoSize = true;
             this.lblUserLongitude.Location = new Point(17, 106);
@@ -206,13 +208,13 @@ namespace ArcClientUi.ArcForms
             this.lblUserCall.TabIndex = 0;
             this.lblUserCall.Text = "Call";
 
-            this.uiControls.ActionButton.Location = new Point(151, 241);
-            this.uiControls.ActionButton.Name = "btnCancel";
-            this.uiControls.ActionButton.Size = new Size(75, 23);
-            this.uiControls.ActionButton.TabIndex = 1;
-            this.uiControls.ActionButton.Text = "Cancel";
-            this.uiControls.ActionButton.UseVisualStyleBackColor = true;
-            this.uiControls.ActionButton.Click += new EventHandler(this.ButtonCancel_Click);
+            this.btnCancel.Location = new Point(151, 241);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new Size(75, 23);
+            this.btnCancel.TabIndex = 1;
+            this.btnCancel.Text = "Cancel";
+            this.btnCancel.UseVisualStyleBackColor = true;
+            this.btnCancel.Click += new EventHandler(this.ButtonCancel_Click);
 
             this.btnOk.Location = new Point(52, 241);
             this.btnOk.Name = "btnOk";
@@ -222,13 +224,13 @@ namespace ArcClientUi.ArcForms
             this.btnOk.UseVisualStyleBackColor = true;
             this.btnOk.Click += new EventHandler(this.ButtonOk_Click);
 
-            this.uiControls.InfoLabel.AutoSize = true;
-            this.uiControls.InfoLabel.ForeColor = Color.Red;
-            this.uiControls.InfoLabel.Location = new Point(19, 218);
-            this.uiControls.InfoLabel.Name = "lblInfo";
-            this.uiControls.InfoLabel.Size = new Size(32, 13);
-            this.uiControls.InfoLabel.TabIndex = 3;
-            this.uiControls.InfoLabel.Text = "Info";
+            this.lblInfo.AutoSize = true;
+            this.lblInfo.ForeColor = Color.Red;
+            this.lblInfo.Location = new Point(19, 218);
+            this.lblInfo.Name = "lblInfo";
+            this.lblInfo.Size = new Size(32, 13);
+            this.lblInfo.TabIndex = 3;
+            this.lblInfo.Text = "Info";
 
             this.tabCty.Controls.Add(this.cntrlAutoUpdateCty);
             this.tabCty.Location = new Point(4, 22);
@@ -249,9 +251,9 @@ namespace ArcClientUi.ArcForms
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(278, 282);
-            this.Controls.Add(this.uiControls.InfoLabel);
+            this.Controls.Add(this.lblInfo);
             this.Controls.Add(this.btnOk);
-            this.Controls.Add(this.uiControls.ActionButton);
+            this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.tabSettings);
             this.Name = "FrmSettings";
             this.StartPosition = FormStartPosition.CenterParent;
@@ -284,7 +286,7 @@ namespace ArcClientUi.ArcForms
             return (key1 ^ key2) - 99 == 0 ? cfg.Call : null;
         }
 
-        internal static void SetControlFlags<T0>(T0 control, bool autoSize, short key1, char key2) where T0 : Control
+        internal static void SetControlAutoSize<T0>(T0 control, bool autoSize, short key1, char key2) where T0 : Control
         {
             if ((key2 ^ key1) - 121 == 0)
             {
@@ -300,7 +302,7 @@ namespace ArcClientUi.ArcForms
             }
         }
 
-        internal static void ႠႼ<T0, T1>(T1 control, T0 handler, short key1, int key2) where T0 : class where T1 : Control
+        internal static void AddClickHandler<T0, T1>(T1 control, T0 handler, short key1, int key2) where T0 : class where T1 : Control
         {
             if ((key2 ^ key1) - 29 == 0)
             {

@@ -179,7 +179,7 @@ namespace ArcClientUi.ArcForms
             this.PerformLayout();
         }
 
-        internal static float ReadStringInt<T0>(T0 value, short key1, char key2) where T0 : class
+        internal static float ReadStringNumber<T0>(T0 value, short key1, char key2) where T0 : class
         {
             switch ((key1 ^ key2) - 84)
             {
@@ -192,12 +192,12 @@ namespace ArcClientUi.ArcForms
             }
         }
 
-        internal static string NormalizePath<T0>(T0 value, char key1, char key2) where T0 : class
+        internal static string TrimText<T0>(T0 value, char key1, char key2) where T0 : class
         {
             return (key2 ^ key1) - 19 == 0 ? ((string)(object)value).Trim() : null;
         }
 
-        internal static void SetControlPadding<T0>(T0 control, Padding margin, short key1, short key2) where T0 : Control
+        internal static void SetControlMargin<T0>(T0 control, Padding margin, short key1, short key2) where T0 : Control
         {
             if ((key1 ^ key2) - 22 == 0)
             {

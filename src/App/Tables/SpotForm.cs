@@ -20,7 +20,6 @@ namespace App.Tables
         #region Globals
 
         private ArcClientObjMgr objMgr;
-        private FrmUpdateCty.StatusControls statusControls = new FrmUpdateCty.StatusControls();
 
         [System.Security.SecuritySafeCritical]
         static SpotForm()
@@ -52,9 +51,9 @@ namespace App.Tables
             }
 
             DxSpot spot = new DxSpot();
-            Samples.ႣႣ<string, DxSpot>(spot, Samples.Ⴅ<Control>(callsignTextBox, 'ʯ', 'ʐ'), 326, 256);
-            WxSpotForm.SetFrequency<DxSpot>(spot, FrmUpdateCty.ReadStringInt<string>(Samples.Ⴅ<Control>(frequencyTextBox, '\u031D', '\u0322'), 834, '\u0316'), 'ʭ', '˛');
-            Samples.ႣႣ<string, DxSpot>(spot, Samples.Ⴅ<Control>(commentTextBox, 'Ƽ', 'ƃ'), 219, 156);
+            Samples.SetSpotField<string, DxSpot>(spot, Samples.GetControlText<Control>(callsignTextBox, 'ʯ', 'ʐ'), 326, 256);
+            WxSpotForm.SetFrequency<DxSpot>(spot, FrmUpdateCty.ReadStringNumber<string>(Samples.GetControlText<Control>(frequencyTextBox, '\u031D', '\u0322'), 834, '\u0316'), 'ʭ', '˛');
+            Samples.SetSpotField<string, DxSpot>(spot, Samples.GetControlText<Control>(commentTextBox, 'Ƽ', 'ƃ'), 219, 156);
             spot.Spotter = objMgr.Cfg.Call;
             spot.Dts = DateTime.UtcNow;
 
@@ -65,15 +64,15 @@ namespace App.Tables
 
         private bool ValidateInput()
         {
-            callsignTextBox.Text = FrmUpdateCty.NormalizePath<string>(Samples.Ⴅ<Control>(callsignTextBox, 'ö', 'É'), 'ǋ', 'ǘ');
+            callsignTextBox.Text = FrmUpdateCty.TrimText<string>(Samples.GetControlText<Control>(callsignTextBox, 'ö', 'É'), 'ǋ', 'ǘ');
 
             if (StringMatches<string, string>(FrmSettings.GetCallSign<ClientCfg>(GetClientConfig<ArcClientObjMgr>(objMgr, 617, 'ɚ'), 917, 1014), FrmUpdateCty.DecryptString(null, 7, 1418332581), '\u0337', 889))
             {
                 errorLabel.Text = FrmUpdateCty.DecryptString(null, 0, 1418332589);
                 return false;
             }
-            if (FrmUpdateCty.ReadStringInt<string>(Samples.Ⴅ<Control>(callsignTextBox, '\u030E', '\u0331'), 34, 'w') == 0
-                || !IsValidInput<string>(Samples.Ⴅ<Control>(callsignTextBox, 'Ű', 'ŏ'), 'ʅ', 726))
+            if (FrmUpdateCty.ReadStringNumber<string>(Samples.GetControlText<Control>(callsignTextBox, '\u030E', '\u0331'), 34, 'w') == 0
+                || !IsValidInput<string>(Samples.GetControlText<Control>(callsignTextBox, 'Ű', 'ŏ'), 'ʅ', 726))
             {
                 errorLabel.Text = FrmUpdateCty.DecryptString(null, 2, 1418332636);
                 return false;

@@ -53,7 +53,7 @@ namespace App.Tables
         private bool ValidateInput()
         {
             this._call.Text = this._call.Text.Trim(new char[0]);
-            if (FrmUpdateCty.ReadStringInt<string>(this._call.Text, 635, 'Ȯ') != 0)
+            if (FrmUpdateCty.ReadStringNumber<string>(this._call.Text, 635, 'Ȯ') != 0)
             {
                 return true;
             }
