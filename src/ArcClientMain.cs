@@ -31,7 +31,7 @@ namespace ArcClientUi
         {
             set
             {
-                menus.bandComboBox.Text = value;
+                menus.comboConnect.Text = value;
             }
         }
         public ArcClientMain()
@@ -46,9 +46,9 @@ namespace ArcClientUi
             try
             {
                 ArcClientObjMgr = new ArcClientObjMgr();
-                menus.bandComboBox.ComboBox.DataSource = ArcClientObjMgr.Caches.ArcConnects.List;
-                menus.bandComboBox.ComboBox.DisplayMember = "Callsign";
-                menus.bandComboBox.ComboBox.ValueMember = "CliSettings";
+                menus.comboConnect.ComboBox.DataSource = ArcClientObjMgr.Caches.ArcConnects.List;
+                menus.comboConnect.ComboBox.DisplayMember = "Callsign";
+                menus.comboConnect.ComboBox.ValueMember = "CliSettings";
             }
             catch (Exception exception)
             {
@@ -59,8 +59,8 @@ namespace ArcClientUi
         }
         private void MainForm_Load(object sender, EventArgs e)
         {
-            menus.toolbarMenuItem.Checked = ArcClientObjMgr.Cfg.Multimedia.FullAnnounce;
-            menus.statusBarMenuItem.Checked = ArcClientObjMgr.Cfg.Multimedia.Alert;
+            menus.menuItemFullAnnounce.Checked = ArcClientObjMgr.Cfg.Multimedia.FullAnnounce;
+            menus.menuItemAlert.Checked = ArcClientObjMgr.Cfg.Multimedia.Alert;
             DxDefault_Click(null, null);
         }
         private void Exit_Click(object sender, EventArgs e)
@@ -91,28 +91,28 @@ namespace ArcClientUi
         }
         public string GetDxWindowFilter()
         {
-            DxWindow xwindow = FindDxWindow();
-            return (xwindow != null) ? xwindow.Filter : string.Empty;
+            DxWindow window = FindDxWindow();
+            return (window != null) ? window.Filter : string.Empty;
         }
         private DxWindow FindDxWindow()
         {
-            DockContent content = null;
-            foreach (IDockContent content2 in menus.dockPanel.Documents)
+            DxWindow window = null;
+            foreach (IDockContent content in menus.dockPanel.Documents)
             {
 
-                if (content2.DockHandler.TabText == "DX")
+                if (content.DockHandler.TabText == "DX")
                 {
-                    content = (DxWindow)content2;
+                    window = (DxWindow)content;
                     break;
                 }
             }
-            return (content as DxWindow);
+            return window;
         }
         private void Timer_Tick(object sender, EventArgs e)
         {
             try
             {
-                ArcClientObjMgr.RunHousekeeping(menus.bandComboBox.Text);
+                ArcClientObjMgr.RunHousekeeping(menus.comboConnect.Text);
                 buttonStatus.Image = ArcClientObjMgr.AlertIo ? UiResources.GetUpdateBitmap() : UiResources.GetStatusBitmap();
                 AutoScrollWindows();
             }
@@ -125,15 +125,15 @@ namespace ArcClientUi
         {
             foreach (IDockContent content in menus.dockPanel.Documents)
             {
-                if ((content is DxWindow) && menus.helpMenu.Checked && ArcClientObjMgr.Caches.Dx.ScrollNeeded)
+                if ((content is DxWindow) && menus.menuItemScrollDx.Checked && ArcClientObjMgr.Caches.Dx.ScrollNeeded)
                 {
                     (content as DxWindow).AutoScrollGrid();
                 }
-                if ((content is AnnWindow) && menus.exitMenuItem.Checked && ArcClientObjMgr.Caches.Ann.ScrollNeeded)
+                if ((content is AnnWindow) && menus.menuItemScrollAnn.Checked && ArcClientObjMgr.Caches.Ann.ScrollNeeded)
                 {
                     (content as AnnWindow).AutoScrollGrid();
                 }
-                if ((content is WxWindow) && menus.saveMenuItem.Checked && ArcClientObjMgr.Caches.Wx.ScrollNeeded)
+                if ((content is WxWindow) && menus.menuItemScrollWx.Checked && ArcClientObjMgr.Caches.Wx.ScrollNeeded)
                 {
                     (content as WxWindow).AutoScrollGrid();
                 }
@@ -150,15 +150,15 @@ namespace ArcClientUi
         }
         private void ScrollDx_Click(object sender, EventArgs e)
         {
-            menus.helpMenu.Checked = !menus.helpMenu.Checked;
+            menus.menuItemScrollDx.Checked = !menus.menuItemScrollDx.Checked;
         }
         private void ScrollAnn_Click(object sender, EventArgs e)
         {
-            menus.exitMenuItem.Checked = !menus.exitMenuItem.Checked;
+            menus.menuItemScrollAnn.Checked = !menus.menuItemScrollAnn.Checked;
         }
         private void ScrollWx_Click(object sender, EventArgs e)
         {
-            menus.saveMenuItem.Checked = !menus.saveMenuItem.Checked;
+            menus.menuItemScrollWx.Checked = !menus.menuItemScrollWx.Checked;
         }
         private void UpdateCty_Click(object sender, EventArgs e)
         {
@@ -176,20 +176,20 @@ namespace ArcClientUi
         {
             if (initializing)
                 return;
-            ArcClientConnectDat message = null;
-            if (menus.bandComboBox.Text == "Appearance")
+            ArcClientConnectDat node = null;
+            if (menus.comboConnect.Text == "Appearance")
                 return;
             if (string.IsNullOrEmpty(ArcClientObjMgr.Cfg.Call))
             {
                 MessageBox.Show("Enter your callsign in the settings before connecting.", "Connect", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                menus.bandComboBox.SelectedIndex = 0;
+                menus.comboConnect.SelectedIndex = 0;
                 return;
             }
             ArcClientObjMgr.Io.Disconnect();
-            message = menus.bandComboBox.SelectedItem as ArcClientConnectDat;
-            if (message != null)
+            node = menus.comboConnect.SelectedItem as ArcClientConnectDat;
+            if (node != null)
             {
-                ArcClientObjMgr.Io.Connect(message);
+                ArcClientObjMgr.Io.Connect(node);
             }
         }
         private void CallsignCheck_Click(object sender, EventArgs e)
@@ -243,21 +243,21 @@ namespace ArcClientUi
         }
         private void DxPick_Click(object sender, EventArgs e)
         {
-            Form form = new FilterPicker(ArcClientObjMgr, FilterType.Dx);
+            FilterPicker form = new FilterPicker(ArcClientObjMgr, FilterType.Dx);
             form.ShowDialog();
             if (form.DialogResult == DialogResult.OK)
             {
-                OpenDxWindow(((FilterPicker)form).FilterName, ((FilterPicker)form).Filter);
+                OpenDxWindow(form.FilterName, form.Filter);
             }
             form.Dispose();
         }
         private void OpenDxWindow(string filterName, string filter)
         {
-            DockContent content = new DxWindow();
-            ((DxWindow)content).FilterName = filterName;
-            ((DxWindow)content).Filter = filter;
-            ((DxWindow)content).ArcClientObjMgr = ArcClientObjMgr;
-            ((DxWindow)content).Show(menus.dockPanel);
+            DxWindow window = new DxWindow();
+            window.FilterName = filterName;
+            window.Filter = filter;
+            window.ArcClientObjMgr = ArcClientObjMgr;
+            window.Show(menus.dockPanel);
         }
         private void AnnDefault_Click(object sender, EventArgs e)
         {
@@ -269,21 +269,21 @@ namespace ArcClientUi
         }
         private void AnnPick_Click(object sender, EventArgs e)
         {
-            Form form = new FilterPicker(ArcClientObjMgr, FilterType.Ann);
+            FilterPicker form = new FilterPicker(ArcClientObjMgr, FilterType.Ann);
             form.ShowDialog();
             if (form.DialogResult == DialogResult.OK)
             {
-                OpenAnnWindow(((FilterPicker)form).FilterName, ((FilterPicker)form).Filter);
+                OpenAnnWindow(form.FilterName, form.Filter);
             }
             form.Dispose();
         }
         private void OpenAnnWindow(string filterName, string filter)
         {
-            DockContent content = new AnnWindow();
-            ((AnnWindow)content).FilterName = filterName;
-            ((AnnWindow)content).Filter = filter;
-            ((AnnWindow)content).ArcClientObjMgr = ArcClientObjMgr;
-            ((AnnWindow)content).Show(menus.dockPanel);
+            AnnWindow window = new AnnWindow();
+            window.FilterName = filterName;
+            window.Filter = filter;
+            window.ArcClientObjMgr = ArcClientObjMgr;
+            window.Show(menus.dockPanel);
         }
         private void WxDefault_Click(object sender, EventArgs e)
         {
@@ -295,21 +295,21 @@ namespace ArcClientUi
         }
         private void WxPick_Click(object sender, EventArgs e)
         {
-            Form form = new FilterPicker(ArcClientObjMgr, FilterType.Wx);
+            FilterPicker form = new FilterPicker(ArcClientObjMgr, FilterType.Wx);
             form.ShowDialog();
             if (form.DialogResult == DialogResult.OK)
             {
-                OpenWxWindow((form as FilterPicker).FilterName, (form as FilterPicker).Filter);
+                OpenWxWindow(form.FilterName, form.Filter);
             }
             form.Dispose();
         }
         private void OpenWxWindow(string filterName, string filter)
         {
-            object content = new WxWindow();
-            (content as WxWindow).FilterName = filterName;
-            (content as WxWindow).Filter = filter;
-            (content as WxWindow).ArcClientObjMgr = ArcClientObjMgr;
-            ((WxWindow)content).Show(menus.dockPanel);
+            WxWindow window = new WxWindow();
+            window.FilterName = filterName;
+            window.Filter = filter;
+            window.ArcClientObjMgr = ArcClientObjMgr;
+            window.Show(menus.dockPanel);
         }
         private void Multimedia_Click(object sender, EventArgs e)
         {
@@ -320,12 +320,12 @@ namespace ArcClientUi
         private void FullAnnounce_Click(object sender, EventArgs e)
         {
             ArcClientObjMgr.Cfg.Multimedia.FullAnnounce = !ArcClientObjMgr.Cfg.Multimedia.FullAnnounce;
-            menus.toolbarMenuItem.Checked = ArcClientObjMgr.Cfg.Multimedia.FullAnnounce;
+            menus.menuItemFullAnnounce.Checked = ArcClientObjMgr.Cfg.Multimedia.FullAnnounce;
         }
         private void Alert_Click(object sender, EventArgs e)
         {
             ArcClientObjMgr.Cfg.Multimedia.Alert = !ArcClientObjMgr.Cfg.Multimedia.Alert;
-            menus.statusBarMenuItem.Checked = ArcClientObjMgr.Cfg.Multimedia.Alert;
+            menus.menuItemAlert.Checked = ArcClientObjMgr.Cfg.Multimedia.Alert;
         }
         private void Help_Click(object sender, EventArgs e)
         {
@@ -525,9 +525,9 @@ namespace ArcClientUi
             filtersSeparator = new ToolStripSeparator();
             menuItemFilterWizard = new ToolStripMenuItem();
             menuItemAutoScroll = new ToolStripMenuItem();
-            menus.helpMenu = new ToolStripMenuItem();
-            menus.exitMenuItem = new ToolStripMenuItem();
-            menus.saveMenuItem = new ToolStripMenuItem();
+            menus.menuItemScrollDx = new ToolStripMenuItem();
+            menus.menuItemScrollAnn = new ToolStripMenuItem();
+            menus.menuItemScrollWx = new ToolStripMenuItem();
             menus.layoutMenuItem = new ToolStripMenuItem();
             menuItemSpots = new ToolStripMenuItem();
             menus.resetLayoutMenuItem = new ToolStripMenuItem();
@@ -538,8 +538,8 @@ namespace ArcClientUi
             menus.deleteMenuItem = new ToolStripMenuItem();
             menus.selectAllMenuItem = new ToolStripMenuItem();
             menus.editSeparator = new ToolStripSeparator();
-            menus.toolbarMenuItem = new ToolStripMenuItem();
-            menus.statusBarMenuItem = new ToolStripMenuItem();
+            menus.menuItemFullAnnounce = new ToolStripMenuItem();
+            menus.menuItemAlert = new ToolStripMenuItem();
             menuItemTools = new ToolStripMenuItem();
             menuItemUpdateCty = new ToolStripMenuItem();
             toolsSeparator = new ToolStripSeparator();
@@ -559,7 +559,7 @@ namespace ArcClientUi
             timer = new System.Windows.Forms.Timer(components);
             menus.toolStrip = new ToolStrip();
             labelConnect = new ToolStripLabel();
-            menus.bandComboBox = new ToolStripComboBox();
+            menus.comboConnect = new ToolStripComboBox();
             buttonStatus = new ToolStripButton();
             menus.fileSeparator = new ToolStripSeparator();
             menus.toolStripContainer = new ToolStripContainer();
@@ -872,39 +872,39 @@ namespace ArcClientUi
             // menuItemAutoScroll
             // 
             menuItemAutoScroll.DropDownItems.AddRange(new ToolStripItem[] {
-            menus.helpMenu,
-            menus.exitMenuItem,
-            menus.saveMenuItem});
+            menus.menuItemScrollDx,
+            menus.menuItemScrollAnn,
+            menus.menuItemScrollWx});
             menuItemAutoScroll.Name = "menuItemAutoScroll";
             menuItemAutoScroll.Size = new System.Drawing.Size(71, 20);
             menuItemAutoScroll.Text = "AutoScroll";
             // 
-            // helpMenu
+            // menuItemScrollDx
             // 
-            menus.helpMenu.Checked = true;
-            menus.helpMenu.CheckState = CheckState.Checked;
-            menus.helpMenu.Name = "helpMenu";
-            menus.helpMenu.Size = new System.Drawing.Size(138, 22);
-            menus.helpMenu.Text = "DX";
-            menus.helpMenu.Click += new EventHandler(ScrollDx_Click);
+            menus.menuItemScrollDx.Checked = true;
+            menus.menuItemScrollDx.CheckState = CheckState.Checked;
+            menus.menuItemScrollDx.Name = "menuItemScrollDx";
+            menus.menuItemScrollDx.Size = new System.Drawing.Size(138, 22);
+            menus.menuItemScrollDx.Text = "DX";
+            menus.menuItemScrollDx.Click += new EventHandler(ScrollDx_Click);
             // 
-            // exitMenuItem
+            // menuItemScrollAnn
             // 
-            menus.exitMenuItem.Checked = true;
-            menus.exitMenuItem.CheckState = CheckState.Checked;
-            menus.exitMenuItem.Name = "exitMenuItem";
-            menus.exitMenuItem.Size = new System.Drawing.Size(138, 22);
-            menus.exitMenuItem.Text = "Announcements";
-            menus.exitMenuItem.Click += new EventHandler(ScrollAnn_Click);
+            menus.menuItemScrollAnn.Checked = true;
+            menus.menuItemScrollAnn.CheckState = CheckState.Checked;
+            menus.menuItemScrollAnn.Name = "menuItemScrollAnn";
+            menus.menuItemScrollAnn.Size = new System.Drawing.Size(138, 22);
+            menus.menuItemScrollAnn.Text = "Announcements";
+            menus.menuItemScrollAnn.Click += new EventHandler(ScrollAnn_Click);
             // 
-            // saveMenuItem
+            // menuItemScrollWx
             // 
-            menus.saveMenuItem.Checked = true;
-            menus.saveMenuItem.CheckState = CheckState.Checked;
-            menus.saveMenuItem.Name = "saveMenuItem";
-            menus.saveMenuItem.Size = new System.Drawing.Size(138, 22);
-            menus.saveMenuItem.Text = "WX";
-            menus.saveMenuItem.Click += new EventHandler(ScrollWx_Click);
+            menus.menuItemScrollWx.Checked = true;
+            menus.menuItemScrollWx.CheckState = CheckState.Checked;
+            menus.menuItemScrollWx.Name = "menuItemScrollWx";
+            menus.menuItemScrollWx.Size = new System.Drawing.Size(138, 22);
+            menus.menuItemScrollWx.Text = "WX";
+            menus.menuItemScrollWx.Click += new EventHandler(ScrollWx_Click);
             // 
             // layoutMenuItem
             // 
@@ -965,8 +965,8 @@ namespace ArcClientUi
             menus.deleteMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
             menus.selectAllMenuItem,
             menus.editSeparator,
-            menus.toolbarMenuItem,
-            menus.statusBarMenuItem});
+            menus.menuItemFullAnnounce,
+            menus.menuItemAlert});
             menus.deleteMenuItem.Name = "deleteMenuItem";
             menus.deleteMenuItem.Size = new System.Drawing.Size(69, 20);
             menus.deleteMenuItem.Text = "Multimedia";
@@ -983,19 +983,19 @@ namespace ArcClientUi
             menus.editSeparator.Name = "editSeparator";
             menus.editSeparator.Size = new System.Drawing.Size(149, 6);
             // 
-            // toolbarMenuItem
+            // menuItemFullAnnounce
             // 
-            menus.toolbarMenuItem.Name = "toolbarMenuItem";
-            menus.toolbarMenuItem.Size = new System.Drawing.Size(152, 22);
-            menus.toolbarMenuItem.Text = "Full Announce";
-            menus.toolbarMenuItem.Click += new EventHandler(FullAnnounce_Click);
+            menus.menuItemFullAnnounce.Name = "menuItemFullAnnounce";
+            menus.menuItemFullAnnounce.Size = new System.Drawing.Size(152, 22);
+            menus.menuItemFullAnnounce.Text = "Full Announce";
+            menus.menuItemFullAnnounce.Click += new EventHandler(FullAnnounce_Click);
             // 
-            // statusBarMenuItem
+            // menuItemAlert
             // 
-            menus.statusBarMenuItem.Name = "statusBarMenuItem";
-            menus.statusBarMenuItem.Size = new System.Drawing.Size(152, 22);
-            menus.statusBarMenuItem.Text = "Alert";
-            menus.statusBarMenuItem.Click += new EventHandler(Alert_Click);
+            menus.menuItemAlert.Name = "menuItemAlert";
+            menus.menuItemAlert.Size = new System.Drawing.Size(152, 22);
+            menus.menuItemAlert.Text = "Alert";
+            menus.menuItemAlert.Click += new EventHandler(Alert_Click);
             // 
             // menuItemTools
             // 
@@ -1125,7 +1125,7 @@ namespace ArcClientUi
             menus.toolStrip.Dock = DockStyle.None;
             menus.toolStrip.Items.AddRange(new ToolStripItem[] {
             labelConnect,
-            menus.bandComboBox,
+            menus.comboConnect,
             buttonStatus,
             menus.fileSeparator});
             menus.toolStrip.Location = new System.Drawing.Point(3, 0);
@@ -1140,11 +1140,11 @@ namespace ArcClientUi
             labelConnect.Size = new System.Drawing.Size(47, 22);
             labelConnect.Text = "Connect";
             // 
-            // bandComboBox
+            // comboConnect
             // 
-            menus.bandComboBox.Name = "bandComboBox";
-            menus.bandComboBox.Size = new System.Drawing.Size(92, 25);
-            menus.bandComboBox.SelectedIndexChanged += new EventHandler(Connection_SelectedIndexChanged);
+            menus.comboConnect.Name = "comboConnect";
+            menus.comboConnect.Size = new System.Drawing.Size(92, 25);
+            menus.comboConnect.SelectedIndexChanged += new EventHandler(Connection_SelectedIndexChanged);
             // 
             // buttonStatus
             // 

@@ -87,7 +87,7 @@ namespace ArcClient.Tests
             Assert.Equal("ARC", main.Text);
             Assert.Equal(new[] { "File", "Config", "Filters", "AutoScroll", "Node", "Graphs", "Multimedia", "Tools", "Help" },
                 main.MainMenuStrip.Items.Cast<ToolStripItem>().Select(i => i.Text));
-            Assert.Equal(new[] { "Appearance", "LOCAL" }, menus.bandComboBox.Items.Cast<ArcClientConnectDat>().Select(n => n.Callsign));
+            Assert.Equal(new[] { "Appearance", "LOCAL" }, menus.comboConnect.Items.Cast<ArcClientConnectDat>().Select(n => n.Callsign));
             DxWindow dx = Assert.Single(Windows<DxWindow>());
             Assert.Equal("All", dx.FilterName);
             Assert.Equal(string.Empty, dx.Filter);
@@ -100,7 +100,7 @@ namespace ArcClient.Tests
             Support.WhenMessage(text => message = text);
             main.Connect = "LOCAL";
             Assert.Equal("Enter your callsign in the settings before connecting.", message);
-            Assert.Equal(0, menus.bandComboBox.SelectedIndex);
+            Assert.Equal(0, menus.comboConnect.SelectedIndex);
             Assert.False(ObjMgr.Io.ArxClients[0].IsConnected);
         }
 
@@ -183,7 +183,7 @@ namespace ArcClient.Tests
             AddSpot("JA1ABC", "K1ABC");
             Support.WaitFor(() => false, 500);
             Assert.True(grid.Rows[0].Displayed);
-            Assert.False(menus.helpMenu.Checked || menus.exitMenuItem.Checked || menus.saveMenuItem.Checked);
+            Assert.False(menus.menuItemScrollDx.Checked || menus.menuItemScrollAnn.Checked || menus.menuItemScrollWx.Checked);
         }
 
         [Theory]
@@ -347,7 +347,7 @@ namespace ArcClient.Tests
             using (var next = new ArcClientMain())
             {
                 next.Show();
-                Assert.True(MenusOf(next).statusBarMenuItem.Checked);
+                Assert.True(MenusOf(next).menuItemAlert.Checked);
                 Assert.True(next.ArcClientObjMgr.Cfg.Multimedia.FullAnnounce);
                 Assert.True(next.ArcClientObjMgr.Io.Multimedia.Alert(new DxSpot { DxCall = "DL1XYZ" }));
                 // A sound file that is not in Client/bin: logged, and no alert (Mono's player would end the program on it).
@@ -467,7 +467,7 @@ namespace ArcClient.Tests
             Assert.Equal(2, rows);
             Assert.True(firstReadOnly);
             Assert.Equal(new[] { "Appearance ", "SECOND localhost:7302" },
-                menus.bandComboBox.Items.Cast<ArcClientConnectDat>().Select(node => node.Callsign + " " + node.CliSettings));
+                menus.comboConnect.Items.Cast<ArcClientConnectDat>().Select(node => node.Callsign + " " + node.CliSettings));
         }
 
         [Fact]

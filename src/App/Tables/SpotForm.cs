@@ -58,7 +58,7 @@ namespace App.Tables
             spot.Dts = DateTime.UtcNow;
 
             string serialized = DxSpotExt.SerializeClientSpot(spot) as string;
-            ((ArcShared.ArcIo.Tcp.TcpClient)objMgr.Io.ArxClients[0]).Send(serialized);
+            objMgr.Io.ArxClients[0].Send(serialized);
             Close();
         }
 
@@ -91,7 +91,7 @@ namespace App.Tables
 
         internal static ClientCfg GetClientConfig<T0>(T0 objMgr, short key1, char key2) where T0 : ArcClientObjMgr
         {
-            return (key2 ^ key1) - 51 == 0 ? objMgr.Cfg as ClientCfg : null;
+            return (key2 ^ key1) - 51 == 0 ? objMgr.Cfg : null;
         }
 
         internal static Assembly ResolveAssembly<T0>(T0 args, short key1, short key2) where T0 : ResolveEventArgs
@@ -157,7 +157,7 @@ namespace App.Tables
 
         internal static CtyCache GetCtyCache<T0>(T0 cacheManager, short key1, char key2) where T0 : CacheManager
         {
-            return (key1 ^ key2) - 80 == 0 ? cacheManager.Cty as CtyCache : null;
+            return (key1 ^ key2) - 80 == 0 ? cacheManager.Cty : null;
         }
 
         internal static bool IsValidInput<T0>(T0 value, char key1, short key2) where T0 : class
@@ -239,7 +239,7 @@ namespace App.Tables
 
         internal static ArcClientEngine.ArcIo.Io GetIo<T0>(T0 objMgr, char key1, short key2) where T0 : ArcClientObjMgr
         {
-            return (key1 ^ key2) - 3 == 0 ? objMgr.Io as ArcClientEngine.ArcIo.Io : null;
+            return (key1 ^ key2) - 3 == 0 ? objMgr.Io : null;
         }
 
         internal static void SetAnnFilter<T0, T1>(T1 window, T0 value, short key1, int key2) where T0 : class where T1 : ArcClientEngine.ArcForms.AnnWindow
@@ -372,11 +372,11 @@ namespace App.Tables
             internal ToolStripMenuItem editMenu;
             internal ToolStripMenuItem viewMenu;
             internal ToolStrip toolStrip;
-            internal ToolStripComboBox bandComboBox;
+            internal ToolStripComboBox comboConnect;
             internal ToolStripSeparator fileSeparator;
-            internal ToolStripMenuItem helpMenu;
-            internal ToolStripMenuItem exitMenuItem;
-            internal ToolStripMenuItem saveMenuItem;
+            internal ToolStripMenuItem menuItemScrollDx;
+            internal ToolStripMenuItem menuItemScrollAnn;
+            internal ToolStripMenuItem menuItemScrollWx;
             internal ToolStripMenuItem openMenuItem;
             internal ToolStripMenuItem newMenuItem;
             internal ToolStripSeparator newSeparator;
@@ -391,8 +391,8 @@ namespace App.Tables
             internal ToolStripMenuItem deleteMenuItem;
             internal ToolStripMenuItem selectAllMenuItem;
             internal ToolStripSeparator editSeparator;
-            internal ToolStripMenuItem toolbarMenuItem;
-            internal ToolStripMenuItem statusBarMenuItem;
+            internal ToolStripMenuItem menuItemFullAnnounce;
+            internal ToolStripMenuItem menuItemAlert;
             internal ToolStripSeparator viewSeparator;
             internal ToolStripMenuItem layoutMenuItem;
             internal ToolStripMenuItem resetLayoutMenuItem;
