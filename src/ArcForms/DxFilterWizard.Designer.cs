@@ -24,8 +24,8 @@ namespace ArcClientUi.ArcForms
             this.lbl_Intro = new System.Windows.Forms.Label();
             this.tab_Exclude = new System.Windows.Forms.TabPage();
             this.lbl_Exclude = new System.Windows.Forms.Label();
-            this.ts_Text4 = new System.Windows.Forms.CheckBox();
-            this.ts_Text1 = new System.Windows.Forms.CheckBox();
+            this.ts_ExcludeNonvalid = new System.Windows.Forms.CheckBox();
+            this.ts_ExcludeBandmaps = new System.Windows.Forms.CheckBox();
             this.lbl_Filter2 = new System.Windows.Forms.Label();
             this.txt_Filter2 = new System.Windows.Forms.TextBox();
             this.tab_Calls = new System.Windows.Forms.TabPage();
@@ -54,8 +54,8 @@ namespace ArcClientUi.ArcForms
             this.tab_Preview = new System.Windows.Forms.TabPage();
             this.txt_Preview = new System.Windows.Forms.TextBox();
             this.lbl_Preview = new System.Windows.Forms.Label();
-            this.ts_Text2 = new System.Windows.Forms.CheckBox();
-            this.ts_Text3 = new System.Windows.Forms.CheckBox();
+            this.ts_ValidCallsOnly = new System.Windows.Forms.CheckBox();
+            this.ts_NoBandmaps = new System.Windows.Forms.CheckBox();
             this.tab_Finish = new System.Windows.Forms.TabPage();
             this.lbl_FilterValid = new System.Windows.Forms.Label();
             this.btn_Cancel = new System.Windows.Forms.Button();
@@ -149,8 +149,8 @@ namespace ArcClientUi.ArcForms
             // tab_Exclude
             // 
             this.tab_Exclude.Controls.Add(this.lbl_Exclude);
-            this.tab_Exclude.Controls.Add(this.ts_Text4);
-            this.tab_Exclude.Controls.Add(this.ts_Text1);
+            this.tab_Exclude.Controls.Add(this.ts_ExcludeNonvalid);
+            this.tab_Exclude.Controls.Add(this.ts_ExcludeBandmaps);
             this.tab_Exclude.Controls.Add(this.lbl_Filter2);
             this.tab_Exclude.Controls.Add(this.txt_Filter2);
             this.tab_Exclude.Location = new System.Drawing.Point(4, 22);
@@ -169,28 +169,28 @@ namespace ArcClientUi.ArcForms
             this.lbl_Exclude.TabIndex = 5;
             this.lbl_Exclude.Text = "Choose the spots to leave out";
             // 
-            // ts_Text4
+            // ts_ExcludeNonvalid
             // 
-            this.ts_Text4.AutoSize = true;
-            this.ts_Text4.Enabled = false;
-            this.ts_Text4.Location = new System.Drawing.Point(311, 89);
-            this.ts_Text4.Name = "ts_Text4";
-            this.ts_Text4.Size = new System.Drawing.Size(144, 17);
-            this.ts_Text4.TabIndex = 1;
-            this.ts_Text4.Text = "Exclude Nonvalid Calls";
-            this.ts_Text4.UseVisualStyleBackColor = true;
-            this.ts_Text4.CheckedChanged += new System.EventHandler(this.ts_Text4_CheckedChanged);
+            this.ts_ExcludeNonvalid.AutoSize = true;
+            this.ts_ExcludeNonvalid.Enabled = false;
+            this.ts_ExcludeNonvalid.Location = new System.Drawing.Point(311, 89);
+            this.ts_ExcludeNonvalid.Name = "ts_ExcludeNonvalid";
+            this.ts_ExcludeNonvalid.Size = new System.Drawing.Size(144, 17);
+            this.ts_ExcludeNonvalid.TabIndex = 1;
+            this.ts_ExcludeNonvalid.Text = "Exclude Nonvalid Calls";
+            this.ts_ExcludeNonvalid.UseVisualStyleBackColor = true;
+            this.ts_ExcludeNonvalid.CheckedChanged += new System.EventHandler(this.ts_ExcludeNonvalid_CheckedChanged);
             // 
-            // ts_Text1
+            // ts_ExcludeBandmaps
             // 
-            this.ts_Text1.AutoSize = true;
-            this.ts_Text1.Location = new System.Drawing.Point(110, 89);
-            this.ts_Text1.Name = "ts_Text1";
-            this.ts_Text1.Size = new System.Drawing.Size(121, 17);
-            this.ts_Text1.TabIndex = 4;
-            this.ts_Text1.Text = "Exclude Bandmaps";
-            this.ts_Text1.UseVisualStyleBackColor = true;
-            this.ts_Text1.CheckedChanged += new System.EventHandler(this.ts_Text1_CheckedChanged);
+            this.ts_ExcludeBandmaps.AutoSize = true;
+            this.ts_ExcludeBandmaps.Location = new System.Drawing.Point(110, 89);
+            this.ts_ExcludeBandmaps.Name = "ts_ExcludeBandmaps";
+            this.ts_ExcludeBandmaps.Size = new System.Drawing.Size(121, 17);
+            this.ts_ExcludeBandmaps.TabIndex = 4;
+            this.ts_ExcludeBandmaps.Text = "Exclude Bandmaps";
+            this.ts_ExcludeBandmaps.UseVisualStyleBackColor = true;
+            this.ts_ExcludeBandmaps.CheckedChanged += new System.EventHandler(this.ts_ExcludeBandmaps_CheckedChanged);
             // 
             // lbl_Filter2
             // 
@@ -496,8 +496,8 @@ namespace ArcClientUi.ArcForms
             // 
             this.tab_Preview.Controls.Add(this.txt_Preview);
             this.tab_Preview.Controls.Add(this.lbl_Preview);
-            this.tab_Preview.Controls.Add(this.ts_Text2);
-            this.tab_Preview.Controls.Add(this.ts_Text3);
+            this.tab_Preview.Controls.Add(this.ts_ValidCallsOnly);
+            this.tab_Preview.Controls.Add(this.ts_NoBandmaps);
             this.tab_Preview.Location = new System.Drawing.Point(4, 22);
             this.tab_Preview.Name = "tab_Preview";
             this.tab_Preview.Size = new System.Drawing.Size(652, 242);
@@ -523,27 +523,27 @@ namespace ArcClientUi.ArcForms
             this.lbl_Preview.TabIndex = 2;
             this.lbl_Preview.Text = "SQL:";
             // 
-            // ts_Text2
+            // ts_ValidCallsOnly
             // 
-            this.ts_Text2.AutoSize = true;
-            this.ts_Text2.Location = new System.Drawing.Point(61, 52);
-            this.ts_Text2.Name = "ts_Text2";
-            this.ts_Text2.Size = new System.Drawing.Size(104, 17);
-            this.ts_Text2.TabIndex = 1;
-            this.ts_Text2.Text = "Valid Calls Only";
-            this.ts_Text2.UseVisualStyleBackColor = true;
-            this.ts_Text2.CheckedChanged += new System.EventHandler(this.ts_Text2_CheckedChanged);
+            this.ts_ValidCallsOnly.AutoSize = true;
+            this.ts_ValidCallsOnly.Location = new System.Drawing.Point(61, 52);
+            this.ts_ValidCallsOnly.Name = "ts_ValidCallsOnly";
+            this.ts_ValidCallsOnly.Size = new System.Drawing.Size(104, 17);
+            this.ts_ValidCallsOnly.TabIndex = 1;
+            this.ts_ValidCallsOnly.Text = "Valid Calls Only";
+            this.ts_ValidCallsOnly.UseVisualStyleBackColor = true;
+            this.ts_ValidCallsOnly.CheckedChanged += new System.EventHandler(this.ts_ValidCallsOnly_CheckedChanged);
             // 
-            // ts_Text3
+            // ts_NoBandmaps
             // 
-            this.ts_Text3.AutoSize = true;
-            this.ts_Text3.Location = new System.Drawing.Point(265, 52);
-            this.ts_Text3.Name = "ts_Text3";
-            this.ts_Text3.Size = new System.Drawing.Size(195, 17);
-            this.ts_Text3.TabIndex = 0;
-            this.ts_Text3.Text = "No bandmaps or nonvalid calls";
-            this.ts_Text3.UseVisualStyleBackColor = true;
-            this.ts_Text3.CheckedChanged += new System.EventHandler(this.ts_Text3_CheckedChanged);
+            this.ts_NoBandmaps.AutoSize = true;
+            this.ts_NoBandmaps.Location = new System.Drawing.Point(265, 52);
+            this.ts_NoBandmaps.Name = "ts_NoBandmaps";
+            this.ts_NoBandmaps.Size = new System.Drawing.Size(195, 17);
+            this.ts_NoBandmaps.TabIndex = 0;
+            this.ts_NoBandmaps.Text = "No bandmaps or nonvalid calls";
+            this.ts_NoBandmaps.UseVisualStyleBackColor = true;
+            this.ts_NoBandmaps.CheckedChanged += new System.EventHandler(this.ts_NoBandmaps_CheckedChanged);
             // 
             // tab_Finish
             // 
@@ -661,8 +661,8 @@ namespace ArcClientUi.ArcForms
         private System.Windows.Forms.Label lbl_Intro;
         private System.Windows.Forms.TabPage tab_Exclude;
         private System.Windows.Forms.Label lbl_Exclude;
-        private System.Windows.Forms.CheckBox ts_Text4;
-        private System.Windows.Forms.CheckBox ts_Text1;
+        private System.Windows.Forms.CheckBox ts_ExcludeNonvalid;
+        private System.Windows.Forms.CheckBox ts_ExcludeBandmaps;
         private System.Windows.Forms.Label lbl_Filter2;
         private System.Windows.Forms.TextBox txt_Filter2;
         private System.Windows.Forms.TabPage tab_Calls;
@@ -691,8 +691,8 @@ namespace ArcClientUi.ArcForms
         private System.Windows.Forms.TabPage tab_Preview;
         private System.Windows.Forms.TextBox txt_Preview;
         private System.Windows.Forms.Label lbl_Preview;
-        private System.Windows.Forms.CheckBox ts_Text2;
-        private System.Windows.Forms.CheckBox ts_Text3;
+        private System.Windows.Forms.CheckBox ts_ValidCallsOnly;
+        private System.Windows.Forms.CheckBox ts_NoBandmaps;
         private System.Windows.Forms.TabPage tab_Finish;
         private System.Windows.Forms.Label lbl_FilterValid;
         private System.Windows.Forms.Button btn_Cancel;

@@ -100,13 +100,13 @@ namespace ArcClientUi.ArcForms
             }
         }
 
-        private void ts_Text1_CheckedChanged(object sender, EventArgs e)
+        private void ts_ExcludeBandmaps_CheckedChanged(object sender, EventArgs e)
         {
-            ts_Text4.Enabled = ts_Text1.Checked;
+            ts_ExcludeNonvalid.Enabled = ts_ExcludeBandmaps.Checked;
             ts_ExcludeBoxes();
         }
 
-        private void ts_Text4_CheckedChanged(object sender, EventArgs e)
+        private void ts_ExcludeNonvalid_CheckedChanged(object sender, EventArgs e)
         {
             ts_ExcludeBoxes();
         }
@@ -114,9 +114,9 @@ namespace ArcClientUi.ArcForms
         private void ts_ExcludeBoxes()
         {
             txt_Filter2.Text = string.Empty;
-            if (ts_Text1.Checked)
+            if (ts_ExcludeBandmaps.Checked)
             {
-                if (ts_Text4.Checked)
+                if (ts_ExcludeNonvalid.Checked)
                 {
                     txt_Filter2.Text = "OKTAG = '01'";
                 }
@@ -179,13 +179,13 @@ namespace ArcClientUi.ArcForms
                 txt_Filter3.Text += " TO_QSL = true ";
             }
 
-            txt_Filter3.Text += GenerateReual3();
-            txt_Filter3.Text += GenerateReual1();
+            txt_Filter3.Text += GenerateEmailFilter();
+            txt_Filter3.Text += GenerateQslFilter();
             // Each part is padded with a space on both sides: where two meet, join them with AND.
             txt_Filter3.Text = txt_Filter3.Text.Length == 0 ? string.Empty : "(" + txt_Filter3.Text.Trim().Replace("  ", " AND ") + ")";
         }
 
-        private string GenerateReual3()
+        private string GenerateEmailFilter()
         {
             switch (cbo_Email.Text)
             {
@@ -205,7 +205,7 @@ namespace ArcClientUi.ArcForms
             return string.Empty;
         }
 
-        private string GenerateReual1()
+        private string GenerateQslFilter()
         {
             switch (cbo_QSL.Text)
             {
@@ -224,12 +224,12 @@ namespace ArcClientUi.ArcForms
         // Updates Preview text
         #region FilterIf.Preview
 
-        private void ts_Text2_CheckedChanged(object sender, EventArgs e)
+        private void ts_ValidCallsOnly_CheckedChanged(object sender, EventArgs e)
         {
             ts_PreviewBoxes();
         }
 
-        private void ts_Text3_CheckedChanged(object sender, EventArgs e)
+        private void ts_NoBandmaps_CheckedChanged(object sender, EventArgs e)
         {
             ts_PreviewBoxes();
         }
@@ -238,12 +238,12 @@ namespace ArcClientUi.ArcForms
         {
             txt_Preview.Text = string.Empty;
 
-            if (ts_Text2.Checked)
+            if (ts_ValidCallsOnly.Checked)
             {
                 txt_Preview.Text = "LENGTH(CALL) > 1";
             }
 
-            if (ts_Text3.Checked)
+            if (ts_NoBandmaps.Checked)
             {
                 if (txt_Preview.Text.Length > 0)
                 {

@@ -223,7 +223,7 @@ namespace ArcClient.Tests
                 qslSend.Checked = true;
                 Support.Find<ComboBox>(wizard, "cbo_Email").SelectedIndex = 1;
                 finish();
-                Support.Find<CheckBox>(wizard, "ts_Text1").Checked = true;
+                Support.Find<CheckBox>(wizard, "ts_ExcludeBandmaps").Checked = true;
                 logbook.SelectedIndex = 1;
                 Support.Find<ComboBox>(wizard, "cbo_TxTZone").SelectedIndex = 14;
                 finish();
@@ -286,8 +286,8 @@ namespace ArcClient.Tests
                 Support.WhenShown<WxSpotForm>(form =>
                 {
                     Support.Find<Button>(form, "_send").PerformClick();
-                    error = Support.Find<Label>(form, "label3").Text;
-                    Support.Find<TextBox>(form, "_call").Text = "sunny";
+                    error = Support.Find<Label>(form, "_status").Text;
+                    Support.Find<TextBox>(form, "_text").Text = "sunny";
                     Support.Find<Button>(form, "_send").PerformClick();
                 });
                 Click("Node", menu);

@@ -42,18 +42,18 @@ namespace App.Tables
             }
             AnnWxSpot spot = new AnnWxSpot();
             FrmUpdateCty.SetSpotFields<AnnWxSpot, string>(spot, this._type.Text, 272, 327);
-            FrmUpdateCty.SetSpotFields<AnnWxSpot, string>(spot, this._call.Text, 990, 902);
+            FrmUpdateCty.SetSpotFields<AnnWxSpot, string>(spot, this._text.Text, 990, 902);
             FrmUpdateCty.SetSpotFields<AnnWxSpot, string>(spot, FrmSettings.GetCallSign<ClientCfg>(SpotForm.GetClientConfig<ArcClientObjMgr>(this._objMgr, 79, '|'), 598, 565), 618, 563);
             spot.WxFlag = this.GetWxFlag();
             object package = spot.SerializeClientSpot();
-            ((TcpClient) this._objMgr.Io.ArxClients[0]).Send((string) package);
+            this._objMgr.Io.ArxClients[0].Send((string) package);
             this.Close();
         }
 
         private bool ValidateInput()
         {
-            this._call.Text = this._call.Text.Trim(new char[0]);
-            if (FrmUpdateCty.ReadStringNumber<string>(this._call.Text, 635, 'Ȯ') != 0)
+            this._text.Text = this._text.Text.Trim(new char[0]);
+            if (FrmUpdateCty.ReadStringNumber<string>(this._text.Text, 635, 'Ȯ') != 0)
             {
                 return true;
             }
@@ -82,8 +82,8 @@ namespace App.Tables
         private void InitializeComponent()
         {
             this._typeLabel = new Label();
-            this._call = new TextBox();
-            this._callLabel = new Label();
+            this._text = new TextBox();
+            this._textLabel = new Label();
             this._cancel = new Button();
             this._send = new Button();
             this._status = new Label();
@@ -92,22 +92,22 @@ namespace App.Tables
             this._typeLabel.AutoSize = true;
             this._typeLabel.Location = new Point(14, 10);
             this._typeLabel.Margin = new Padding(2, 0, 2, 0);
-            this._typeLabel.Name = "label2";
+            this._typeLabel.Name = "_typeLabel";
             this._typeLabel.Size = new System.Drawing.Size(20, 13);
             this._typeLabel.TabIndex = 0;
             this._typeLabel.Text = "Type:";
-            this._call.Location = new Point(74, 39);
-            this._call.Margin = new Padding(2);
-            this._call.Name = "_call";
-            this._call.Size = new System.Drawing.Size(445, 20);
-            this._call.TabIndex = 5;
-            this._callLabel.AutoSize = true;
-            this._callLabel.Location = new Point(14, 42);
-            this._callLabel.Margin = new Padding(2, 0, 2, 0);
-            this._callLabel.Name = "_callL";
-            this._callLabel.Size = new System.Drawing.Size(50, 13);
-            this._callLabel.TabIndex = 4;
-            this._callLabel.Text = "Call Sign:";
+            this._text.Location = new Point(74, 39);
+            this._text.Margin = new Padding(2);
+            this._text.Name = "_text";
+            this._text.Size = new System.Drawing.Size(445, 20);
+            this._text.TabIndex = 5;
+            this._textLabel.AutoSize = true;
+            this._textLabel.Location = new Point(14, 42);
+            this._textLabel.Margin = new Padding(2, 0, 2, 0);
+            this._textLabel.Name = "_textLabel";
+            this._textLabel.Size = new System.Drawing.Size(50, 13);
+            this._textLabel.TabIndex = 4;
+            this._textLabel.Text = "Call Sign:";
             this._cancel.Location = new Point(288, 71);
             this._cancel.Margin = new Padding(2);
             this._cancel.Name = "_cancel";
@@ -128,14 +128,14 @@ namespace App.Tables
             this._status.ForeColor = DxFilterWizard.GetColor(380, 343);
             this._status.Location = new Point(249, 9);
             this._status.Margin = new Padding(2, 0, 2, 0);
-            this._status.Name = "label3";
+            this._status.Name = "_status";
             this._status.Size = new System.Drawing.Size(29, 13);
             this._status.TabIndex = 8;
             this._status.Text = "Label";
             this._type.FormattingEnabled = true;
             this._type.Items.AddRange(new object[] { "Wx", "OtAnn" });
             this._type.Location = new Point(74, 7);
-            this._type.Name = "_nn";
+            this._type.Name = "_type";
             this._type.Size = new System.Drawing.Size(121, 21);
             this._type.TabIndex = 9;
             this._type.Text = FrmUpdateCty.DecryptString(null, 8, 1418331926);
@@ -146,11 +146,11 @@ namespace App.Tables
             this.Controls.Add(this._status);
             this.Controls.Add(this._send);
             this.Controls.Add(this._cancel);
-            this.Controls.Add(this._call);
-            this.Controls.Add(this._callLabel);
+            this.Controls.Add(this._text);
+            this.Controls.Add(this._textLabel);
             this.Controls.Add(this._typeLabel);
             this.Margin = new Padding(2);
-            this.Name = "FrmUpdateCty";
+            this.Name = "WxSpotForm";
             this.Text = "Send Announcement";
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -163,7 +163,7 @@ namespace App.Tables
         }
 
         [SecuritySafeCritical]
-        internal static MultimediaCfg GetMultimediaCfg<T0>(T0 cfg, int key1, char key2) where T0 : ClientCfg => ((ClientCfg) cfg).Multimedia as MultimediaCfg;
+        internal static MultimediaCfg GetMultimediaCfg<T0>(T0 cfg, int key1, char key2) where T0 : ClientCfg => cfg.Multimedia;
 
         [SecuritySafeCritical]
         internal static void ApplyDialogSettings<T0, T1>(T0 dialog, T1 value, short key1, int key2) where T0 : FileDialog where T1 : class
@@ -207,31 +207,29 @@ namespace App.Tables
         [SecuritySafeCritical]
         internal static DateTime GetCurrentTime(char key1, short key2)
         {
-            DateTime time;
-            time = DateTime.Now;
-            return time;
+            return DateTime.Now;
         }
 
         [SecuritySafeCritical]
-        internal static Size GetFormSize<T0>(T0 form, short key1, int key2) where T0 : Form => ((Form) form).Size;
+        internal static Size GetFormSize<T0>(T0 form, short key1, int key2) where T0 : Form => form.Size;
 
         [SecuritySafeCritical]
         internal static void SaveSettings<T0>(T0 settings, int key1, char key2) where T0 : SettingsBase => settings.Save();
 
         [SecuritySafeCritical]
-        internal static void RunHousekeeping<T0, T1>(T0 objMgr, T1 value, short key1, short key2) where T0 : ArcClientObjMgr where T1 : class => ((ArcClientObjMgr) objMgr).RunHousekeeping(value as string);
+        internal static void RunHousekeeping<T0, T1>(T0 objMgr, T1 value, short key1, short key2) where T0 : ArcClientObjMgr where T1 : class => objMgr.RunHousekeeping(value as string);
 
         [SecuritySafeCritical]
         internal static void SetItemImage<T0, T1>(T0 item, T1 image, int key1, char key2) where T0 : ToolStripItem where T1 : Image => item.Image = image;
 
         [SecuritySafeCritical]
-        internal static AnnCache GetAnnCache<T0>(T0 manager, short key1, char key2) where T0 : CacheManager => (AnnCache) ((CacheManager) manager).Ann;
+        internal static AnnCache GetAnnCache<T0>(T0 manager, short key1, char key2) where T0 : CacheManager => manager.Ann;
 
         [SecuritySafeCritical]
-        internal static void InitWindow<T0, T1>(T1 window, T0 objMgr, short key1, char key2) where T0 : ArcClientObjMgr where T1 : DxWindow => ((DxWindow) window).Init((ArcClientObjMgr) objMgr);
+        internal static void InitWindow<T0, T1>(T1 window, T0 objMgr, short key1, char key2) where T0 : ArcClientObjMgr where T1 : DxWindow => window.Init(objMgr);
 
         [SecuritySafeCritical]
-        internal static bool IsTcpConnected<T0>(T0 client, char key1, char key2) where T0 : TcpClient => ((TcpClient) client).IsConnected;
+        internal static bool IsTcpConnected<T0>(T0 client, char key1, char key2) where T0 : TcpClient => client.IsConnected;
 
         [SecuritySafeCritical]
         internal static void SetItemEnabled<T0>(T0 item, bool enabled, short key1, int key2) where T0 : ToolStripItem => item.Enabled = enabled;
@@ -263,13 +261,13 @@ namespace App.Tables
         internal static void SetStripGradient<T0, T1>(T1 skin, T0 gradient, char key1, char key2) where T0 : DockPanelGradient where T1 : AutoHideStripSkin => skin.DockStripGradient = gradient;
 
         [SecuritySafeCritical]
-        internal static void SetTextColor<T0>(T0 gradient, Color color, int key1, int key2) where T0 : TabGradient => ((TabGradient) gradient).TextColor = color;
+        internal static void SetTextColor<T0>(T0 gradient, Color color, int key1, int key2) where T0 : TabGradient => gradient.TextColor = color;
 
         [SecuritySafeCritical]
         internal static void SetGradientMode<T0>(T0 gradient, LinearGradientMode mode, int key1, int key2) where T0 : DockPanelGradient => gradient.LinearGradientMode = mode;
 
         [SecuritySafeCritical]
-        internal static void SetGripStyle<T0>(T0 strip, ToolStripGripStyle style, short key1, short key2) where T0 : MenuStrip => ((MenuStrip) strip).GripStyle = style;
+        internal static void SetGripStyle<T0>(T0 strip, ToolStripGripStyle style, short key1, short key2) where T0 : MenuStrip => strip.GripStyle = style;
 
         [SecuritySafeCritical]
         internal static ToolStripItemCollection GetToolStripItems<T0>(T0 strip, int key1, short key2) where T0 : ToolStrip => strip.Items;
@@ -277,12 +275,12 @@ namespace App.Tables
         // Fields
         private readonly ArcClientObjMgr _objMgr;
         private IContainer components;
-        private TextBox _call;
+        private TextBox _text;
         private Button _send;
         private ComboBox _type;
         private bool _isWx;
         private Label _typeLabel;
-        private Label _callLabel;
+        private Label _textLabel;
         private Button _cancel;
         private Label _status;
     }
