@@ -499,7 +499,7 @@ namespace ArcClientUi
             mainMenu = new MenuStrip();
             menuItemFile = new ToolStripMenuItem();
             menus.fileMenu = new ToolStripMenuItem();
-            menus.editMenu = new ToolStripMenuItem();
+            menus.menuItemConfig = new ToolStripMenuItem();
             menus.optionsMenuItem = new ToolStripMenuItem();
             menus.windowMenuItem = new ToolStripMenuItem();
             menus.windowSeparator = new ToolStripSeparator();
@@ -528,14 +528,14 @@ namespace ArcClientUi
             menus.menuItemScrollDx = new ToolStripMenuItem();
             menus.menuItemScrollAnn = new ToolStripMenuItem();
             menus.menuItemScrollWx = new ToolStripMenuItem();
-            menus.layoutMenuItem = new ToolStripMenuItem();
+            menus.menuItemNode = new ToolStripMenuItem();
             menuItemSpots = new ToolStripMenuItem();
             menus.resetLayoutMenuItem = new ToolStripMenuItem();
             menuItemUsers = new ToolStripMenuItem();
             menuItemGraphs = new ToolStripMenuItem();
             menuItemDxRate = new ToolStripMenuItem();
             menuItemSkimmerRate = new ToolStripMenuItem();
-            menus.deleteMenuItem = new ToolStripMenuItem();
+            menus.menuItemMultimedia = new ToolStripMenuItem();
             menus.selectAllMenuItem = new ToolStripMenuItem();
             menus.editSeparator = new ToolStripSeparator();
             menus.menuItemFullAnnounce = new ToolStripMenuItem();
@@ -544,7 +544,7 @@ namespace ArcClientUi
             menuItemUpdateCty = new ToolStripMenuItem();
             toolsSeparator = new ToolStripSeparator();
             menus.openMenuItem = new ToolStripMenuItem();
-            menus.newMenuItem = new ToolStripMenuItem();
+            menus.menuItemHelpMenu = new ToolStripMenuItem();
             menus.cascadeMenuItem = new ToolStripMenuItem();
             helpSeparator = new ToolStripSeparator();
             menuItemHelp = new ToolStripMenuItem();
@@ -647,14 +647,14 @@ namespace ArcClientUi
             mainMenu.GripStyle = ToolStripGripStyle.Visible;
             mainMenu.Items.AddRange(new ToolStripItem[] {
             menuItemFile,
-            menus.editMenu,
+            menus.menuItemConfig,
             menuItemFilters,
             menuItemAutoScroll,
-            menus.layoutMenuItem,
+            menus.menuItemNode,
             menuItemGraphs,
-            menus.deleteMenuItem,
+            menus.menuItemMultimedia,
             menuItemTools,
-            menus.newMenuItem});
+            menus.menuItemHelpMenu});
             mainMenu.Location = new System.Drawing.Point(3, 25);
             mainMenu.Name = "mainMenu";
             mainMenu.Size = new System.Drawing.Size(447, 24);
@@ -677,9 +677,9 @@ namespace ArcClientUi
             menus.fileMenu.Text = "Exit";
             menus.fileMenu.Click += new EventHandler(Exit_Click);
             // 
-            // editMenu
+            // menuItemConfig
             // 
-            menus.editMenu.DropDownItems.AddRange(new ToolStripItem[] {
+            menus.menuItemConfig.DropDownItems.AddRange(new ToolStripItem[] {
             menus.optionsMenuItem,
             menus.windowSeparator,
             menus.closeMenuItem,
@@ -688,9 +688,9 @@ namespace ArcClientUi
             menuItemAnnWindow,
             menus.viewMenu,
             menuItemWwv});
-            menus.editMenu.Name = "editMenu";
-            menus.editMenu.Size = new System.Drawing.Size(41, 20);
-            menus.editMenu.Text = "Config";
+            menus.menuItemConfig.Name = "menuItemConfig";
+            menus.menuItemConfig.Size = new System.Drawing.Size(41, 20);
+            menus.menuItemConfig.Text = "Config";
             // 
             // optionsMenuItem
             // 
@@ -906,15 +906,15 @@ namespace ArcClientUi
             menus.menuItemScrollWx.Text = "WX";
             menus.menuItemScrollWx.Click += new EventHandler(ScrollWx_Click);
             // 
-            // layoutMenuItem
+            // menuItemNode
             // 
-            menus.layoutMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
+            menus.menuItemNode.DropDownItems.AddRange(new ToolStripItem[] {
             menuItemSpots,
             menus.resetLayoutMenuItem,
             menuItemUsers});
-            menus.layoutMenuItem.Name = "layoutMenuItem";
-            menus.layoutMenuItem.Size = new System.Drawing.Size(41, 20);
-            menus.layoutMenuItem.Text = "Node";
+            menus.menuItemNode.Name = "menuItemNode";
+            menus.menuItemNode.Size = new System.Drawing.Size(41, 20);
+            menus.menuItemNode.Text = "Node";
             // 
             // menuItemSpots
             // 
@@ -960,16 +960,16 @@ namespace ArcClientUi
             menuItemSkimmerRate.Text = "Display Skimmer Rate";
             menuItemSkimmerRate.Click += new EventHandler(SkimmerRate_Click);
             // 
-            // deleteMenuItem
+            // menuItemMultimedia
             // 
-            menus.deleteMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
+            menus.menuItemMultimedia.DropDownItems.AddRange(new ToolStripItem[] {
             menus.selectAllMenuItem,
             menus.editSeparator,
             menus.menuItemFullAnnounce,
             menus.menuItemAlert});
-            menus.deleteMenuItem.Name = "deleteMenuItem";
-            menus.deleteMenuItem.Size = new System.Drawing.Size(69, 20);
-            menus.deleteMenuItem.Text = "Multimedia";
+            menus.menuItemMultimedia.Name = "menuItemMultimedia";
+            menus.menuItemMultimedia.Size = new System.Drawing.Size(69, 20);
+            menus.menuItemMultimedia.Text = "Multimedia";
             // 
             // selectAllMenuItem
             // 
@@ -1026,9 +1026,9 @@ namespace ArcClientUi
             menus.openMenuItem.Text = "Settings";
             menus.openMenuItem.Click += new EventHandler(Settings_Click);
             // 
-            // newMenuItem
+            // menuItemHelpMenu
             // 
-            menus.newMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
+            menus.menuItemHelpMenu.DropDownItems.AddRange(new ToolStripItem[] {
             menus.cascadeMenuItem,
             helpSeparator,
             menuItemHelp,
@@ -1038,10 +1038,10 @@ namespace ArcClientUi
             menus.tileMenuItem,
             menus.tileSeparator,
             menuItemAbout});
-            menus.newMenuItem.Name = "newMenuItem";
-            menus.newMenuItem.Size = new System.Drawing.Size(40, 20);
-            menus.newMenuItem.Text = "Help";
-            menus.newMenuItem.Click += new EventHandler(HelpMenu_Click);
+            menus.menuItemHelpMenu.Name = "menuItemHelpMenu";
+            menus.menuItemHelpMenu.Size = new System.Drawing.Size(40, 20);
+            menus.menuItemHelpMenu.Text = "Help";
+            menus.menuItemHelpMenu.Click += new EventHandler(HelpMenu_Click);
             // 
             // cascadeMenuItem
             // 

@@ -21,7 +21,7 @@ using Xunit;
 
 namespace ArcClient.Tests
 {
-    // The jobs of jobs.md, through the main window's menus as a user picks them.
+    // What the program does, through the main window's menus as a user picks them.
     public class JobTests : IDisposable
     {
         private readonly ArcClientMain main;

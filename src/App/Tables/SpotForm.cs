@@ -369,7 +369,7 @@ namespace App.Tables
         {
             internal DockPanel dockPanel;
             internal ToolStripMenuItem fileMenu;
-            internal ToolStripMenuItem editMenu;
+            internal ToolStripMenuItem menuItemConfig;
             internal ToolStripMenuItem viewMenu;
             internal ToolStrip toolStrip;
             internal ToolStripComboBox comboConnect;
@@ -378,7 +378,7 @@ namespace App.Tables
             internal ToolStripMenuItem menuItemScrollAnn;
             internal ToolStripMenuItem menuItemScrollWx;
             internal ToolStripMenuItem openMenuItem;
-            internal ToolStripMenuItem newMenuItem;
+            internal ToolStripMenuItem menuItemHelpMenu;
             internal ToolStripSeparator newSeparator;
             internal ToolStripMenuItem closeMenuItem;
             internal ToolStripMenuItem printMenuItem;
@@ -388,13 +388,13 @@ namespace App.Tables
             internal ToolStripMenuItem cutMenuItem;
             internal ToolStripMenuItem copyMenuItem;
             internal ToolStripMenuItem pasteMenuItem;
-            internal ToolStripMenuItem deleteMenuItem;
+            internal ToolStripMenuItem menuItemMultimedia;
             internal ToolStripMenuItem selectAllMenuItem;
             internal ToolStripSeparator editSeparator;
             internal ToolStripMenuItem menuItemFullAnnounce;
             internal ToolStripMenuItem menuItemAlert;
             internal ToolStripSeparator viewSeparator;
-            internal ToolStripMenuItem layoutMenuItem;
+            internal ToolStripMenuItem menuItemNode;
             internal ToolStripMenuItem resetLayoutMenuItem;
             internal ToolStripMenuItem optionsMenuItem;
             internal ToolStripMenuItem windowMenuItem;
