@@ -16,12 +16,12 @@ namespace ArcClientUi.ArcForms
         public FrmUpdateCty(string url)
         {
             this.InitializeComponent();
-            this.txtUrl.Text = url;
+            this.uiControls.UrlTextBox.Text = url;
         }
 
-        private void DownloadButton_Click(object sender, EventArgs e)
+        private void ActionButton_Click(object sender, EventArgs e)
         {
-            this.btnDownload.Enabled = false;
+            this.uiControls.ActionButton.Enabled = false;
             this.StartDownload();
         }
 
@@ -45,16 +45,16 @@ namespace ArcClientUi.ArcForms
 
         private void StartDownload()
         {
-            this.btnRetry.Visible = false;
-            this.lblProgress.Text = "0 %";
-            this.lblStatus.ForeColor = SystemColors.ControlText;
-            this.lblStatus.Text = "Downloading...";
+            this.statusControls.RetryButton.Visible = false;
+            this.statusControls.ProgressLabel.Text = "0 %";
+            this.statusControls.StatusLabel.ForeColor = SystemColors.ControlText;
+            this.statusControls.StatusLabel.Text = "Downloading...";
             try
             {
                 this.client = new WebClient();
                 this.client.DownloadProgressChanged += new DownloadProgressChangedEventHandler(this.Client_DownloadProgressChanged);
                 this.client.DownloadDataCompleted += new DownloadDataCompletedEventHandler(this.Client_DownloadDataCompleted);
-                this.client.DownloadDataAsync(new Uri(this.txtUrl.Text.Trim()));
+                this.client.DownloadDataAsync(new Uri(this.uiControls.UrlTextBox.Text.Trim()));
             }
             catch (Exception ex)
             {
@@ -64,7 +64,7 @@ namespace ArcClientUi.ArcForms
 
         private void Client_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
-            this.lblProgress.Text = e.ProgressPercentage + " %";
+            this.statusControls.ProgressLabel.Text = e.ProgressPercentage + " %";
         }
 
         private void Client_DownloadDataCompleted(object sender, DownloadDataCompletedEventArgs e)
@@ -89,87 +89,87 @@ namespace ArcClientUi.ArcForms
                 this.ShowFailure(ex.Message);
                 return;
             }
-            this.lblProgress.Text = "100 %";
-            this.lblStatus.Text = "Country file updated";
+            this.statusControls.ProgressLabel.Text = "100 %";
+            this.statusControls.StatusLabel.Text = "Country file updated";
         }
 
         private void ShowFailure(string message)
         {
-            this.lblStatus.ForeColor = Color.Red;
-            this.lblStatus.Text = message;
-            this.btnRetry.Visible = true;
-            this.btnRetry.Enabled = true;
+            this.statusControls.StatusLabel.ForeColor = Color.Red;
+            this.statusControls.StatusLabel.Text = message;
+            this.statusControls.RetryButton.Visible = true;
+            this.statusControls.RetryButton.Enabled = true;
         }
 
         private void InitializeComponent()
         {
-            this.lblInfo = new Label();
-            this.txtUrl = new TextBox();
-            this.btnDownload = new Button();
-            this.lblProgress = new Label();
-            this.lblStatus = new Label();
-            this.btnRetry = new Button();
-            this.btnClose = new Button();
+            this.uiControls.InfoLabel = new Label();
+            this.uiControls.UrlTextBox = new TextBox();
+            this.uiControls.ActionButton = new Button();
+            this.statusControls.ProgressLabel = new Label();
+            this.statusControls.StatusLabel = new Label();
+            this.statusControls.RetryButton = new Button();
+            this.statusControls.CloseButton = new Button();
             this.SuspendLayout();
 
-            this.lblInfo.AutoSize = true;
-            this.lblInfo.Location = new Point(12, 12);
-            this.lblInfo.Name = "lblInfo";
-            this.lblInfo.TabIndex = 0;
-            this.lblInfo.Text = "Country file url:";
+            this.uiControls.InfoLabel.AutoSize = true;
+            this.uiControls.InfoLabel.Location = new Point(12, 12);
+            this.uiControls.InfoLabel.Name = "lblInfo";
+            this.uiControls.InfoLabel.TabIndex = 0;
+            this.uiControls.InfoLabel.Text = "Country file url:";
 
-            this.txtUrl.Location = new Point(12, 30);
-            this.txtUrl.Name = "txtUrl";
-            this.txtUrl.Size = new Size(396, 20);
-            this.txtUrl.TabIndex = 1;
+            this.uiControls.UrlTextBox.Location = new Point(12, 30);
+            this.uiControls.UrlTextBox.Name = "txtUrl";
+            this.uiControls.UrlTextBox.Size = new Size(396, 20);
+            this.uiControls.UrlTextBox.TabIndex = 1;
 
-            this.lblProgress.AutoSize = true;
-            this.lblProgress.Location = new Point(12, 60);
-            this.lblProgress.Name = "lblProgress";
-            this.lblProgress.TabIndex = 2;
-            this.lblProgress.Text = string.Empty;
+            this.statusControls.ProgressLabel.AutoSize = true;
+            this.statusControls.ProgressLabel.Location = new Point(12, 60);
+            this.statusControls.ProgressLabel.Name = "lblProgress";
+            this.statusControls.ProgressLabel.TabIndex = 2;
+            this.statusControls.ProgressLabel.Text = string.Empty;
 
-            this.lblStatus.AutoSize = true;
-            this.lblStatus.Location = new Point(12, 80);
-            this.lblStatus.Name = "lblStatus";
-            this.lblStatus.TabIndex = 3;
-            this.lblStatus.Text = string.Empty;
+            this.statusControls.StatusLabel.AutoSize = true;
+            this.statusControls.StatusLabel.Location = new Point(12, 80);
+            this.statusControls.StatusLabel.Name = "lblStatus";
+            this.statusControls.StatusLabel.TabIndex = 3;
+            this.statusControls.StatusLabel.Text = string.Empty;
 
-            this.btnDownload.Location = new Point(12, 110);
-            this.btnDownload.Name = "btnDownload";
-            this.btnDownload.Size = new Size(75, 23);
-            this.btnDownload.TabIndex = 4;
-            this.btnDownload.Text = "Download";
-            this.btnDownload.UseVisualStyleBackColor = true;
-            this.btnDownload.Click += new EventHandler(this.DownloadButton_Click);
+            this.uiControls.ActionButton.Location = new Point(12, 110);
+            this.uiControls.ActionButton.Name = "btnDownload";
+            this.uiControls.ActionButton.Size = new Size(75, 23);
+            this.uiControls.ActionButton.TabIndex = 4;
+            this.uiControls.ActionButton.Text = "Download";
+            this.uiControls.ActionButton.UseVisualStyleBackColor = true;
+            this.uiControls.ActionButton.Click += new EventHandler(this.ActionButton_Click);
 
-            this.btnRetry.Location = new Point(93, 110);
-            this.btnRetry.Name = "btnRetry";
-            this.btnRetry.Size = new Size(75, 23);
-            this.btnRetry.TabIndex = 5;
-            this.btnRetry.Text = "Retry";
-            this.btnRetry.UseVisualStyleBackColor = true;
-            this.btnRetry.Visible = false;
-            this.btnRetry.Click += new EventHandler(this.RetryButton_Click);
+            this.statusControls.RetryButton.Location = new Point(93, 110);
+            this.statusControls.RetryButton.Name = "btnRetry";
+            this.statusControls.RetryButton.Size = new Size(75, 23);
+            this.statusControls.RetryButton.TabIndex = 5;
+            this.statusControls.RetryButton.Text = "Retry";
+            this.statusControls.RetryButton.UseVisualStyleBackColor = true;
+            this.statusControls.RetryButton.Visible = false;
+            this.statusControls.RetryButton.Click += new EventHandler(this.RetryButton_Click);
 
-            this.btnClose.Location = new Point(333, 110);
-            this.btnClose.Name = "btnClose";
-            this.btnClose.Size = new Size(75, 23);
-            this.btnClose.TabIndex = 6;
-            this.btnClose.Text = "Close";
-            this.btnClose.UseVisualStyleBackColor = true;
-            this.btnClose.Click += new EventHandler(this.CloseButton_Click);
+            this.statusControls.CloseButton.Location = new Point(333, 110);
+            this.statusControls.CloseButton.Name = "btnClose";
+            this.statusControls.CloseButton.Size = new Size(75, 23);
+            this.statusControls.CloseButton.TabIndex = 6;
+            this.statusControls.CloseButton.Text = "Close";
+            this.statusControls.CloseButton.UseVisualStyleBackColor = true;
+            this.statusControls.CloseButton.Click += new EventHandler(this.CloseButton_Click);
 
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(420, 145);
-            this.Controls.Add(this.lblInfo);
-            this.Controls.Add(this.txtUrl);
-            this.Controls.Add(this.lblProgress);
-            this.Controls.Add(this.lblStatus);
-            this.Controls.Add(this.btnDownload);
-            this.Controls.Add(this.btnRetry);
-            this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.uiControls.InfoLabel);
+            this.Controls.Add(this.uiControls.UrlTextBox);
+            this.Controls.Add(this.statusControls.ProgressLabel);
+            this.Controls.Add(this.statusControls.StatusLabel);
+            this.Controls.Add(this.uiControls.ActionButton);
+            this.Controls.Add(this.statusControls.RetryButton);
+            this.Controls.Add(this.statusControls.CloseButton);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.Name = "FrmUpdateCty";
             this.StartPosition = FormStartPosition.CenterParent;
@@ -267,12 +267,22 @@ namespace ArcClientUi.ArcForms
             }
         }
 
-        internal TextBox txtUrl;
-        internal Label lblInfo;
-        internal Button btnDownload;
-        internal Label lblProgress;
-        internal Label lblStatus;
-        internal Button btnClose;
-        internal Button btnRetry;
+        internal sealed class UiControls
+        {
+            internal TextBox UrlTextBox;
+            internal Label InfoLabel;
+            internal Button ActionButton;
+        }
+
+        internal sealed class StatusControls
+        {
+            internal Label ProgressLabel;
+            internal Label StatusLabel;
+            internal Button CloseButton;
+            internal Button RetryButton;
+        }
+
+        internal readonly UiControls uiControls = new UiControls();
+        internal readonly StatusControls statusControls = new StatusControls();
     }
 }

@@ -389,13 +389,13 @@ namespace ArcClient.Tests
             var said = new List<string>();
             Support.WhenShown<FrmUpdateCty>(form =>
             {
-                form.btnDownload.PerformClick();
-                Support.WaitFor(() => form.btnRetry.Visible);
-                said.Add(form.lblStatus.Text);
-                form.txtUrl.Text = new Uri(source).AbsoluteUri;
-                form.btnRetry.PerformClick();
-                Support.WaitFor(() => !form.btnRetry.Visible && form.lblProgress.Text == "100 %");
-                said.Add(form.lblStatus.Text);
+                form.uiControls.ActionButton.PerformClick();
+                Support.WaitFor(() => form.statusControls.RetryButton.Visible);
+                said.Add(form.statusControls.StatusLabel.Text);
+                form.uiControls.UrlTextBox.Text = new Uri(source).AbsoluteUri;
+                form.statusControls.RetryButton.PerformClick();
+                Support.WaitFor(() => !form.statusControls.RetryButton.Visible && form.statusControls.ProgressLabel.Text == "100 %");
+                said.Add(form.statusControls.StatusLabel.Text);
             });
             Click("Tools", "Update Country File");
             string downloaded = File.ReadAllText(CtyCache.FilePath);
